@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+using VXN;
+using System.Xml.XPath;
+
+using App;
+
+
+namespace App
+{
+    /// <summary>
+    /// Groups two tree nodes; both stay null until assigned.
+    /// </summary>
+    sealed class NodePair
+    {
+        internal TreeNode First;
+        internal TreeNode Second;
+    }
+}

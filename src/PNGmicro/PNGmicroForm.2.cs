@@ -1,0 +1,391 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Data;
+using System.Windows.Forms;
+using System.IO;
+using ComponentFactory.Krypton.Toolkit;
+
+using VXNFramework.Utilities;
+using VXNFramework.Apps;
+using VXNFramework.Async;
+using VXNFramework.Graphic;
+using VXNFramework.Logging;
+using System.ComponentModel.Design;
+namespace PNGmicro
+{
+    public partial class PNGmicroForm : KryptonForm
+    {
+
+        /// <summary>
+        /// Rows are marked done without touching the file while isProcessing is set, and marked as
+        /// errors when the file is missing.
+        /// </summary>
+        private void ProcessFile(FileJob job)
+        {
+            RowContext rowContext = new RowContext();
+            rowContext.Owner = this;
+            rowContext.RowIndex = job.Index;
+            string filepath = job.Name;
+
+            if (isProcessing)
+            {
+                VXNAsync.Invoker(this, new Action(rowContext.MarkDone));
+                return;
+            }
+
+            if (!File.Exists(filepath))
+            {
+                VXNAsync.Invoker(this, new Action(rowContext.MarkError));
+                return;
+            }
+
+            // Each call gets two randomly named files in the app temp folder, and the finally
+            // block deletes both on every exit path.
+            string BeforeFile = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), Path.GetRandomFileName());
+            string AfterFile = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), Path.GetRandomFileName());
+            try
+            {
+                try
+                {
+                    FileSizeState sizes = new FileSizeState();
+                    sizes.RowMessage = rowContext;
+                    sizes.NewSize = 0;
+                    sizes.OriginalSize = new FileInfo(filepath).Length;
+
+                    // Metadata is stripped on the copy, never on the original. AfterFile is then
+                    // snapshotted before any converter runs, because EQUAL writes AfterFile back
+                    // out while SUCCSESS writes BeforeFile.
+                    File.Copy(filepath, BeforeFile, true);
+                    VXNAntelopeService.RemoveExifOrCCIWithExifTools(BeforeFile, false, isMenuOpen, false);
+                    File.Copy(BeforeFile, AfterFile, true);
+
+                    AntelopeResult result;
+                    if (isLoaded)
+                    {
+                        VXNAsync.Invoker(this, new Action(rowContext.ShowFinalSize));
+
+                        result = VXNAntelopeService.ConvertPNG(BeforeFile,
+                                                              converterOptions.Primary(),
+                                                              converterOptions.Secondary(),
+                                                              converterOptions.Tertiary(),
+                                                              true,
+                                                              sizes.OriginalSize);
+
+                        // Optimization runs only after a successful conversion. Otherwise the
+                        // conversion result goes straight to the switch.
+                        if (result.Status == ProcessStatus.SUCCSESS)
+                        {
+                            VXNAsync.Invoker(this, new Action(rowContext.ShowSkippedSize));
+
+                            result = VXNAntelopeService.OptimizePNG(BeforeFile, optimizationLevel,
+                                                                    isCancelled,
+                                                                    true,
+                                                                    sizes.OriginalSize);
+                        }
+                    }
+                    else
+                    {
+                        VXNAsync.Invoker(this, new Action(rowContext.ShowMessage));
+
+                        result = VXNAntelopeService.OptimizePNG(BeforeFile, optimizationLevel,
+                                                                isCancelled,
+                                                                true,
+                                                                sizes.OriginalSize);
+                    }
+
+                    switch (result.Status)
+                    {
+                        case ProcessStatus.SUCCSESS:
+                            sizes.NewSize = result.AfterFileSize;
+
+                            fileGrid[currentRow, rowContext.RowIndex].Style = alternateCellStyle;
+
+                            File.Copy(BeforeFile, job.Description, true);
+
+                            // Percent saved, e.g. 200000 → 150000 bytes gives (1 − 0.75) × 100 =
+                            // 25.00. A file that grew gives a negative value. Float division means
+                            // a zero original size throws no exception.
+                            float resultCalc = (1f - (float)sizes.NewSize / (float)sizes.OriginalSize) * 100f;
+
+                            fileGrid[currentRow, rowContext.RowIndex].Value = String.Concat(resultCalc.ToString("F2"), "％");
+                            break;
+
+                        case ProcessStatus.EQUAL:
+                            sizes.NewSize = sizes.OriginalSize;
+                            File.Copy(AfterFile, job.Description, true);
+
+                            fileGrid[currentRow, rowContext.RowIndex].Style = errorCellStyle;
+                            fileGrid[currentRow, rowContext.RowIndex].Value = Properties.Message.PNGmicroMessage303;
+                            break;
+
+                        default:
+                            sizes.NewSize = sizes.OriginalSize;
+
+                            fileGrid[currentRow, rowContext.RowIndex].Value = Properties.Message.PNGmicroMessage304;
+                            fileGrid[currentRow, rowContext.RowIndex].Style = errorStyle;
+                            break;
+                    }
+
+                    VXNAsync.Invoker(this, new Action(sizes.WriteSizes));
+                }
+                catch (Exception)
+                {
+                    VXNAsync.Invoker(this, new Action(rowContext.MarkWarning));
+                }
+            }
+            finally
+            {
+                VXNFileUtil.Delete(BeforeFile);
+                VXNFileUtil.Delete(AfterFile);
+            }
+        }
+
+        private void ReportStatus(string text)
+        {
+            StatusTextSetter setter = new StatusTextSetter();
+            setter.Owner = this;
+            setter.StatusText = text;
+            VXNAsync.Invoker(this, new Action(setter.SetStatusText));
+        }
+
+        private void ShowError(string title)
+        {
+            ErrorMessage message = new ErrorMessage();
+            message.Owner = this;
+            message.Title = title;
+            VXNAsync.Invoker(this, new Action(message.SetTitle));
+        }
+
+        private void AddPaths(string[] paths)
+        {
+            FileListProcessor processor = new FileListProcessor();
+            processor.Owner = this;
+
+            // The handler is detached first so that repeated calls never attach it twice. Removing
+            // a handler that is not attached does nothing.
+            fileTable.RowChanged -= new DataRowChangeEventHandler(OnResultRowChanged);
+            summaryPanel.Visible = false;
+
+            processor.Files = paths;
+
+            // Row change events reach OnResultRowChanged only while ShowThumbNail is on.
+            if (Config.Instance.ShowThumbNail)
+            {
+                fileTable.RowChanged += new DataRowChangeEventHandler(OnResultRowChanged);
+            }
+
+            VXNAsync.AsyncExecuter(new Action(processor.ProcessFiles));
+        }
+
+        /// <summary>
+        /// Walks folders recursively, taking subfolders before the files of each level. Paths that
+        /// are neither a folder nor a file are ignored.
+        /// </summary>
+        private void CollectImageFiles(string selectPath, ref List<object[]> rows)
+        {
+            if (Directory.Exists(selectPath))
+            {
+                string[] filelist = Directory.GetDirectories(selectPath);
+
+                var indexTemp = 0;
+
+                for (; indexTemp < filelist.Length; indexTemp++)
+                {
+                    var m = filelist[indexTemp];
+                    CollectImageFiles(m, ref rows);
+                }
+
+                string[] filelist2 = Directory.GetFiles(selectPath);
+                int indexTemp2 = 0;
+                for (; indexTemp2 < filelist2.Length; indexTemp2++)
+                {
+                    var m = filelist2[indexTemp2];
+                    CollectImageFiles(m, ref rows);
+                }
+                return;
+            }
+
+            if (File.Exists(selectPath))
+            {
+                // The extension is upper-cased, so .png, .PNG and .Png all match.
+                string extent = Path.GetExtension(selectPath).ToUpper();
+                if (".PNG".Equals(extent))
+                {
+
+                    // pendingFiles persists across calls, so a path already listed is never added
+                    // again, even from a later add.
+                    if (pendingFiles.Contains(selectPath))
+                    {
+                        return;
+                    }
+
+                    // The row has six cells: checked flag, placeholder thumbnail, file name, "--"
+                    // until a result is known, size in bytes, and full path.
+                    var objects = new object[6];
+                    objects[0] = true;
+                    objects[1] = this.defaultImage;
+                    objects[2] = Path.GetFileName(selectPath);
+                    objects[3] = "--";
+                    objects[4] = new FileInfo(selectPath).Length;
+                    objects[5] = selectPath;
+                    rows.Add(objects);
+
+                    this.pendingFiles.Add(selectPath);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs after the form closes, so the saved bounds are the final ones.
+        /// </summary>
+        private void SaveWindowState(object sender, FormClosedEventArgs e)
+        {
+            Config.Instance.WindowsPositionX = this.Left;
+            Config.Instance.WindowsPositionY = this.Top;
+            Config.Instance.WindowsSizeWidth = this.Width;
+            Config.Instance.WindowsSizeHeight = this.Height;
+            SaveConfig();
+        }
+
+        private void SaveConfig()
+        {
+            VXNConfigManagerLegacy.SaveBIN(Config.Instance);
+        }
+
+        private void ArrangePreviewPanel(int index, Action invoker)
+        {
+            CallbackContext context = new CallbackContext();
+            context.Callback = invoker;
+            context.Owner = this;
+
+            // Index 0 lays the container over the grid at the origin. The Count passed on is one
+            // more than the grid width.
+            if (index == 0)
+            {
+                PanelLayout layout = new PanelLayout();
+                layout.Context = context;
+                layout.Count = gridPanel.Width + 1;
+
+                this.SuspendLayout();
+                graphContainer.Anchor = AnchorStyles.None;
+                graphContainer.Location = new Point(0, 0);
+                graphContainer.Size = gridPanel.Size;
+                this.ResumeLayout();
+
+                VXNAsync.AsyncExecuter(new Action(layout.Run));
+            }
+            else
+            {
+                PanelPositions positions = new PanelPositions();
+                positions.Host = context;
+                positions.BaseOffset = gridPanel.Width;
+
+                // Other indexes start the container one grid width to the left, e.g. width 400
+                // gives x = −400.
+                graphContainer.Location = new Point(-positions.BaseOffset, 0);
+                graphContainer.Size = gridPanel.Size;
+                graphContainer.Visible = true;
+                graphContainer.BringToFront();
+
+                VXNAsync.AsyncExecuter(new Action(positions.Run));
+            }
+        }
+
+        private void ProcessRow(int index)
+        {
+            try
+            {
+                ImageFileLoader loader = new ImageFileLoader();
+                loader.Form = this;
+                // The path comes from the cell at checkColumnIndex. A missing file is skipped
+                // silently.
+                loader.FilePath = (string)this.fileGrid.Rows[index].Cells[checkColumnIndex].Value;
+
+                if (!File.Exists(loader.FilePath))
+                {
+                    return;
+                }
+
+                VXNAsync.AsyncExecuter(new Action(loader.BeginLoad));
+            }
+            catch (Exception ex)
+            {
+                VXNLog.Error(ex);
+            }
+        }
+
+        /// <summary>
+        /// 選択行が変更された時
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void OnSelectionChanged(object sender, EventArgs e)
+        {
+            // At least one row must be selected, because SelectedRows[0] throws otherwise.
+            int index = this.fileGrid.SelectedRows[0].Index;      //選択行を取得
+
+            int previousIndex = index - 1;
+
+            // Selection moves to the previous row, and that row's file is loaded.
+            if (previousIndex >= 0 && this.fileGrid.Rows.Count > 0)
+            {
+                this.fileGrid.Rows[previousIndex].Selected = true;
+                ProcessRow(previousIndex);
+            }
+
+            #region "ボタンの調整"
+            this.moveDownButton.ToggleSecondaryImage = this.fileGrid.Rows.Count <= index;
+            // The up button turns off when the new row is index 0.
+            this.moveUpButton.ToggleSecondaryImage = this.fileGrid.Rows.Count <= 0 || previousIndex - 1 < 0;
+
+            // EnabledButton always mirrors the inverse of ToggleSecondaryImage, so the image and
+            // the state stay in step.
+            this.moveDownButton.EnabledButton = this.moveDownButton.ToggleSecondaryImage == false;
+            this.moveUpButton.EnabledButton = this.moveUpButton.ToggleSecondaryImage == false;
+            #endregion
+        }
+
+        private void UpdateButtonStates(object sender, EventArgs e)
+        {
+
+            int index = this.fileGrid.SelectedRows[0].Index;//選択行を取得
+
+            int nextIndex = index + 1;
+
+            // Selection moves to the next row only if one exists.
+            if (this.fileGrid.Rows.Count > nextIndex)
+            {
+                this.fileGrid.Rows[nextIndex].Selected = true;
+                ProcessRow(nextIndex);
+            }
+
+            #region "ボタンの調整"
+            // The down button turns off when the new row is the last one.
+            this.moveDownButton.ToggleSecondaryImage = this.fileGrid.Rows.Count <= nextIndex + 1;
+            this.moveUpButton.ToggleSecondaryImage = this.fileGrid.Rows.Count <= 0 || index < 0;
+
+            this.moveDownButton.EnabledButton = this.moveDownButton.ToggleSecondaryImage == false;
+            this.moveUpButton.EnabledButton = this.moveUpButton.ToggleSecondaryImage == false;
+            #endregion
+        }
+
+        private void OnAddFilesClicked(object sender, EventArgs e)
+        {
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                AddPaths(openFileDialog.FileNames);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,402 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using PNGmicro.Properties;
+using System.Drawing;
+using VXNFramework.Async;
+using VXNFramework.Threads;
+using VXNFramework.Utilities;
+using ComponentFactory.Krypton.Toolkit;
+using Microsoft.WindowsAPICodePack.Taskbar;
+using App;
+
+namespace PNGmicro
+{
+    public partial class PNGmicroForm : KryptonForm
+    {
+        private sealed partial class RowQueueWorker
+        {
+            public void RunBatch()
+            {
+                try
+                {
+                    // The counters and the pie are reset before queuing, so each batch starts from
+                    // zero progress against the current row count.
+                    Owner.failedCount = Owner.fileGrid.Rows.Count;
+                    Owner.completedCount = 0;
+                    Owner.ReportStatus(Message.PROCESS_COMPLETE_TEXT);
+                    Owner.pieGraph.Maximum = Owner.fileGrid.Rows.Count;
+                    Owner.pieGraph.CurrentValue = 0;
+                    Owner.SetTaskProgressValue(Owner.pieGraph.CurrentValue, Owner.pieGraph.Maximum);
+                    Owner.pieGraph.PieForeColor = Owner.primaryColor;
+                    Owner.pieGraph.AlertColor = Owner.primaryColor;
+                    // The settings are copied into the form's fields once per batch, before any
+                    // job is started.
+                    Owner.isMenuOpen = Config.Instance.RemoveColorProfileForPNG;
+                    Owner.isLoaded = Config.Instance.EnableLossyModeForPNG;
+                    Owner.isDragging = Config.Instance.OverwriteFiles;
+                    Owner.isCancelled = Config.Instance.Interlaced;
+                    Owner.converterOptions = ConfigBuilder.BuildParameters(Config.Instance.PNGQLEVEL);
+                    Owner.optimizationLevel = Config.Instance.PNGOFACTOR;
+                    Owner.saveType = Config.Instance.SaveTo;
+                    Owner.renameModelType = Config.Instance.RenameModel;
+                    Owner.outputFolder = Config.Instance.RenameText;
+                    Owner.isRenaming = Config.Instance.Rename;
+                    try
+                    {
+                        VXNAsync.Invoker(Owner, SuspendGridLayout);
+                        foreach (DataGridViewRow list_item in Owner.fileGrid.Rows)
+                        {
+                            RowUpdater updater = new RowUpdater();
+                            updater.Row = list_item;
+                            updater.Worker = this;
+                            // Only rows whose checkbox cell is true are enqueued. A null cell
+                            // makes the bool cast throw, which the catch above reports.
+                            if ((bool)updater.Row.Cells[Owner.sizeMargin].Value)
+                            {
+                                String path = (String)updater.Row.Cells[Owner.checkColumnIndex].Value;
+                                // The row index travels with the job so later events can find the
+                                // row again.
+                                PendingItems.Enqueue(new FileJob() { Name = path, Index = updater.Row.Index });
+                                VXNAsync.Invoker(Owner, updater.MarkQueued);
+                            }
+                            else
+                            {
+                                VXNAsync.Invoker(Owner, updater.MarkWaiting);
+                            }
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
+                    finally
+                    {
+                        // The finally block runs after the return in the catch as well, so the
+                        // grid never stays suspended. The processor is not started when queuing
+                        // fails.
+                        VXNAsync.Invoker(Owner, ResumeGridLayout);
+                    }
+
+                    Owner.parallelProcessor = new VXNParallelProcessor<FileJob>(Owner.ProcessFile);
+                    Owner.parallelProcessor.SetProcess(PendingItems);
+                    Owner.parallelProcessor.ThreadNumber = VXNCPUUtil.GetParallelThreads(Owner.thumbnailColumnIndex);
+                    // The handlers are attached before Start, so the events for the first item
+                    // reach the form.
+                    Owner.parallelProcessor.AfterProcess += new EventHandler<VXNParallelProcessor<FileJob>.ProcessEventArg>(Owner.OnAfterProcess);
+                    Owner.parallelProcessor.BeforeProcess += new EventHandler<VXNParallelProcessor<FileJob>.ProcessEventArg>(Owner.OnBeforeProcess);
+                    Owner.parallelProcessor.ThreadCompleted += new EventHandler(Owner.OnThreadCompleted);
+                    Owner.parallelProcessor.CallDuration = 5;
+                    Owner.SetTaskProgressState(TaskbarProgressBarState.Normal);
+                    Owner.parallelProcessor.Start();
+                }
+                catch (Exception)
+                {
+
+                }
+            }
+
+            private void SuspendGridLayout()
+            {
+                Owner.fileGrid.SuspendLayout();
+            }
+
+            private void ResumeGridLayout()
+            {
+                Owner.fileGrid.ResumeLayout();
+            }
+
+            internal sealed class RowUpdater
+            {
+                public RowQueueWorker Worker;
+                public DataGridViewRow Row;
+
+                public void MarkQueued()
+                {
+                    Row.Cells[Worker.Owner.currentRow].Value = ResourceLoader.LookupString(25120);
+                    Row.Cells[Worker.Owner.currentRow].Style = Worker.Owner.defaultCellStyle;
+                }
+
+                public void MarkWaiting()
+                {
+                    Row.Cells[Worker.Owner.currentRow].Value = ResourceLoader.LookupString(25135);
+                    Row.Cells[Worker.Owner.currentRow].Style = Worker.Owner.defaultCellStyle;
+                }
+            }
+        }
+
+        private sealed class SizeStatistics
+        {
+            public long OriginalBytes;
+            public long OptimizedBytes;
+            public PNGmicroForm Owner;
+
+            public void CalculateSizes()
+            {
+                PieAnimationState state = new PieAnimationState();
+                state.Parent = this;
+                // The totals add onto the current field values, so each call needs a fresh
+                // instance to count one pass.
+                foreach (DataGridViewRow row in Owner.fileGrid.Rows)
+                {
+                    Object csize = row.Cells[Owner.sizeColumnIndex].Value;
+                    if (csize is DBNull)
+                        continue;
+                    // Both cells must hold boxed longs, or the unboxing casts throw. Rows whose
+                    // size cell is still DBNull, such as rows not yet processed, are left out of
+                    // both totals.
+                    OriginalBytes += (long)row.Cells[Owner.pathColumnIndex].Value;
+                    OptimizedBytes += (long)csize;
+                }
+                // The check also keeps the percentage below from dividing by zero. It is reached
+                // when every row was skipped or the summed sizes come to zero, and the pie then
+                // fades into the red result instead.
+                if (OriginalBytes == 0)
+                {
+                    Owner.pieGraph.Fadeout(EmbeddedData.GetInt32(17), ShowResult);
+                    return;
+                }
+                state.Ratio = OriginalBytes - OptimizedBytes;
+                // With 1000 original and 800 optimized bytes, Ratio is 200 and 200 / 1000 gives
+                // 0.2 before scaling by EmbeddedData.GetDouble(0). Ratio is a double, so the
+                // division keeps its fraction.
+                state.PercentSaved = state.Ratio / OriginalBytes * EmbeddedData.GetDouble(0);
+                state.LabelText = ResourceLoader.LookupString(25142);
+                // The lower bound is exclusive and the upper bound inclusive. Between them Ratio
+                // is divided once, and above the upper bound it is divided twice by the same
+                // divisor, each case with its own label prefix. At or below the lower bound it
+                // stays unscaled.
+                if (state.Ratio > EmbeddedData.GetDouble(2) && state.Ratio <= EmbeddedData.GetDouble(3))
+                {
+                    state.Ratio = state.Ratio / EmbeddedData.GetDouble(4);
+                    state.LabelText = ResourceLoader.LookupString(25140) + state.LabelText;
+                }
+                else if (state.Ratio > EmbeddedData.GetDouble(3))
+                {
+                    state.Ratio = state.Ratio / EmbeddedData.GetDouble(4) / EmbeddedData.GetDouble(4);
+                    state.LabelText = ResourceLoader.LookupString(25088) + state.LabelText;
+                }
+                Owner.pieGraph.Fadeout(EmbeddedData.GetInt32(17), state.AnimatePie);
+            }
+
+            private void ShowResult()
+            {
+                Owner.pieGraph.Maximum = EmbeddedData.GetInt32(38);
+                Owner.pieGraph.PieForeColor = Color.Red;
+                Owner.pieGraph.AlertColor = Color.Red;
+                // The pie is animated up to its own maximum, so it draws full in red.
+                Owner.pieGraph.AnimatePie(EmbeddedData.GetInt32(38), null);
+                Owner.ReportStatus("");
+                Owner.ShowError(ResourceLoader.LookupString(25090));
+            }
+
+            internal sealed class PieAnimationState
+            {
+                public SizeStatistics Parent;
+                public double Ratio;
+                public double PercentSaved;
+                public string LabelText;
+
+                public void AnimatePie()
+                {
+                    // The totals are narrowed to int. In the default unchecked context a total
+                    // above int.MaxValue wraps instead of throwing.
+                    Parent.Owner.pieGraph.Maximum = (int)Parent.OriginalBytes;
+                    Parent.Owner.pieGraph.PieForeColor = Parent.Owner.accentColor;
+                    Parent.Owner.pieGraph.AlertColor = Parent.Owner.accentColor;
+                    Parent.Owner.pieGraph.AnimatePie((int)Parent.OptimizedBytes, null);
+                    VXNAsync.Invoker(Parent.Owner, LogSummary);
+                }
+
+                public void LogSummary()
+                {
+                    Parent.Owner.ReportStatus(Parent.Owner.cancelText + ResourceLoader.LookupString(25105) + Ratio.ToString(ResourceLoader.LookupString(25107)) + ResourceLoader.LookupString(25105) + LabelText);
+                    Parent.Owner.ShowError(Parent.Owner.readyText + ResourceLoader.LookupString(25105) + PercentSaved.ToString(ResourceLoader.LookupString(25582)) + ResourceLoader.LookupString(25621));
+                }
+            }
+        }
+
+        private sealed class RowStatusUpdater
+        {
+            public int RowIndex;
+            public PNGmicroForm Owner;
+            public VXNParallelProcessor<FileJob>.ProcessEventArg EventArgs;
+
+            public void UpdateRowStatus()
+            {
+                // The status cell is addressed by the job's Index, while scrolling uses RowIndex.
+                Owner.fileGrid[Owner.currentRow, EventArgs.item.Index].Value = Message.PROCESS_PROCESSING_TEXT;
+                Owner.fileGrid[Owner.currentRow, EventArgs.item.Index].Style = Owner.selectedCellStyle;
+                // Row 0 leaves the scroll position as it is.
+                if (RowIndex > 0)
+                {
+                    Owner.fileGrid.FirstDisplayedScrollingRowIndex = RowIndex;
+                }
+            }
+        }
+
+        private sealed class RowContext
+        {
+            public int RowIndex;
+            public PNGmicroForm Owner;
+
+            public void MarkDone()
+            {
+                Owner.fileGrid[Owner.currentRow, RowIndex].Value = Message.PROCESS_SUCCESS_TEXT;
+                Owner.fileGrid[Owner.currentRow, RowIndex].Style = Owner.errorCellStyle;
+            }
+
+            public void MarkError()
+            {
+                Owner.fileGrid[Owner.currentRow, RowIndex].Value = Message.PROCESS_FAILURE_TEXT;
+                Owner.fileGrid[Owner.currentRow, RowIndex].Style = Owner.errorStyle;
+            }
+
+            public void ShowFinalSize()
+            {
+                Owner.fileGrid[Owner.currentRow, RowIndex].Value = Message.PROCESS_COMPLETE_TEXT + Message.PROCESS_SKIPED_TEXT_CONTINUING_REASON;
+            }
+
+            public void ShowSkippedSize()
+            {
+                Owner.fileGrid[Owner.currentRow, RowIndex].Value = Message.PROCESS_COMPLETE_TEXT + Message.PROCESS_SKIPED_TEXT_STOP_REASON;
+            }
+
+            public void ShowMessage()
+            {
+                Owner.fileGrid[Owner.currentRow, RowIndex].Value = Message.PROCESS_COMPLETE_TEXT;
+            }
+
+            public void MarkWarning()
+            {
+                Owner.fileGrid[Owner.currentRow, RowIndex].Value = Message.PROCESS_WARNING_TEXT;
+                Owner.fileGrid[Owner.currentRow, RowIndex].Style = Owner.errorStyle;
+            }
+        }
+
+        private sealed class FileSizeState
+        {
+            public RowContext RowMessage;
+            public long OriginalSize;
+            public long NewSize;
+
+            public void WriteSizes()
+            {
+                RowMessage.Owner.fileGrid[RowMessage.Owner.pathColumnIndex, RowMessage.RowIndex].Value = NewSize;
+                RowMessage.Owner.fileGrid[RowMessage.Owner.sizeColumnIndex, RowMessage.RowIndex].Value = OriginalSize;
+                // A file that shrank stores a negative difference, so 1000 bytes before and 800
+                // after give -200.
+                RowMessage.Owner.fileGrid[RowMessage.Owner.dateColumnIndex, RowMessage.RowIndex].Value = (NewSize - OriginalSize);
+            }
+        }
+
+        private sealed class StatusTextSetter
+        {
+            public PNGmicroForm Owner;
+            public string StatusText;
+
+            public void SetStatusText()
+            {
+                Owner.statusLabel.Text = StatusText;
+            }
+        }
+
+        private sealed class ErrorMessage
+        {
+            public PNGmicroForm Owner;
+            public string Title;
+
+            public void SetTitle()
+            {
+                Owner.graphLabel.Text = Title;
+            }
+        }
+
+        private sealed class FileListProcessor
+        {
+            public PNGmicroForm Owner;
+            public string[] Files;
+
+            public void ProcessFiles()
+            {
+                GridPopulator populator = new GridPopulator();
+                populator.Parent = this;
+                VXNAsync.Invoker(Owner, StartLoadingAnimation);
+                populator.Rows = new List<object[]>();
+                // Files are gathered off the grid into one list through the ref parameter. They
+                // are then added in a single invoke, so the grid is touched only once.
+                foreach (string filePath in Files)
+                {
+                    Owner.CollectImageFiles(filePath, ref populator.Rows);
+                }
+                VXNAsync.Invoker(Owner, populator.PopulateGrid);
+            }
+
+            private void StartLoadingAnimation()
+            {
+                Owner.ShowError(Owner.emptyText);
+                Owner.pieGraph.PieForeColor = Owner.primaryColor;
+                Owner.pieGraph.AlertColor = Owner.primaryColor;
+                Owner.pieGraph.LoadingAnimationStart();
+            }
+
+            internal sealed class GridPopulator
+            {
+                public FileListProcessor Parent;
+                public List<object[]> Rows;
+
+                public void PopulateGrid()
+                {
+                    KryptonDataGridView FilePanel = Parent.Owner.fileGrid;
+                    FilePanel.SuspendLayout();
+                    foreach (object[] p in Rows)
+                    {
+                        // Rows go into fileTable rather than straight into the grid, and the grid
+                        // is sorted by name ascending once all are in.
+                        Parent.Owner.fileTable.Rows.Add(p);
+                    }
+                    FilePanel.Sort(FilePanel.Columns[Parent.Owner.nameColumnIndex], ListSortDirection.Ascending);
+                    FilePanel.ResumeLayout();
+                    if (FilePanel.Rows.Count > 0)
+                    {
+                        Parent.Owner.secondaryImageButton.EnabledButton = true;
+                        Parent.Owner.saveButton.EnabledButton = true;
+                        // Exactly one row picks the singular text, and any other count picks the
+                        // plural one.
+                        if (FilePanel.Rows.Count == 1)
+                        {
+                            Parent.Owner.ShowError(FilePanel.RowCount + ResourceLoader.LookupString(25589));
+                        }
+                        else
+                        {
+                            Parent.Owner.ShowError(FilePanel.RowCount + ResourceLoader.LookupString(25587));
+                        }
+                    }
+                    else
+                    {
+                        // An empty result shows the summary panel instead of enabling the buttons.
+                        Parent.Owner.summaryPanel.Visible = true;
+                        Parent.Owner.ShowError(Parent.Owner.completeText);
+                    }
+                    // The loading animation is stopped in every branch, including when no file was
+                    // found.
+                    Parent.Owner.pieGraph.LoadingAnimationAbort();
+                }
+            }
+        }
+
+        private sealed class CallbackContext
+        {
+            public PNGmicroForm Owner;
+            public Action Callback;
+        }
+
+        private sealed partial class PanelLayout
+        {
+            public CallbackContext Context;
+            public int Count;
+        }
+    }
+}

@@ -1,0 +1,214 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq.Expressions;
+using System.Threading;
+using System.Windows.Forms;
+
+using App;
+using Microsoft.WindowsAPICodePack.Shell;
+using VXNFramework.Animation;
+using VXNFramework.Async;
+using VXNFramework.Graphic;
+using VXNFramework.Logging;
+
+namespace PNGmicro
+{
+    public partial class PNGmicroForm : ComponentFactory.Krypton.Toolkit.KryptonForm
+    {
+        #region graphContainerのスライドアウト
+
+        /// <summary>
+        /// graphContainerを左方向へスライドさせた後、表示状態を切り替えるクラス
+        /// </summary>
+        private sealed partial class PanelLayout
+        {
+            /// <summary>
+            /// スライドを実行し、終了後にコールバックを呼び出す
+            /// </summary>
+            public void Run()
+            {
+                Action move = null;
+                SlideInState state = new SlideInState();
+                state.Form = this;
+                state.Host = Context;
+                state.Offset = EmbeddedData.GetInt32(4);
+
+                // If the starting offset already reaches Count, no frame is drawn and only the
+                // visibility step runs.
+                while (state.Offset < Count)
+                {
+                    // Built once on the first frame and reused; it reads state.Offset when it
+                    // runs, so each frame uses the current offset.
+                    if (move == null)
+                        move = new Action(state.MoveControl);
+
+                    VXNAsync.Invoker(Context.Owner, move);
+                    // Blocks this thread for one frame; the same value also widens the slide-in
+                    // target in PanelPositions.
+                    Thread.Sleep(EmbeddedData.GetInt32(3));
+                    state.Offset = VXNEasingController.EasingOutController(state.Offset, Count, EmbeddedData.GetInt32(15));
+                }
+
+                VXNAsync.Invoker(Context.Owner, new Action(ToggleVisibility));
+
+                // Called directly, not through Invoker, so it runs on the thread that called Run.
+                if (Context.Callback != null)
+                    Context.Callback();
+            }
+
+            /// <summary>
+            /// graphContainerの表示状態を設定
+            /// </summary>
+            private void ToggleVisibility()
+            {
+                Context.Owner.graphContainer.Visible = EmbeddedData.GetInt32(4) != 0;
+            }
+
+            internal sealed class SlideInState
+            {
+                public PanelLayout Form;
+                public CallbackContext Host;
+                public int Offset;
+
+                /// <summary>
+                /// graphContainerを現在のオフセット位置へ移動
+                /// </summary>
+                public void MoveControl()
+                {
+                    // X is the negated offset, so the panel moves left as Offset grows: Offset 40
+                    // gives X -40.
+                    Host.Owner.graphContainer.Location = new Point(-Offset, EmbeddedData.GetInt32(4));
+                }
+            }
+        }
+
+        #endregion
+
+        #region graphContainerのスライドイン
+
+        /// <summary>
+        /// graphContainerを右方向へスライドさせた後、アンカーを設定するクラス
+        /// </summary>
+        private sealed class PanelPositions
+        {
+            public CallbackContext Host;
+            public int BaseOffset;
+
+            /// <summary>
+            /// スライドを実行し、終了後にコールバックを呼び出す
+            /// </summary>
+            public void Run()
+            {
+                // The frame delay value also extends the target, so changing it shifts the end
+                // position.
+                int target = BaseOffset + EmbeddedData.GetInt32(3);
+                Action move = null;
+                SlideOutState state = new SlideOutState();
+                state.Parent = this;
+                state.Host = Host;
+                state.Offset = EmbeddedData.GetInt32(4);
+
+                while (state.Offset < target)
+                {
+                    if (move == null)
+                        move = new Action(state.MoveControl);
+
+                    VXNAsync.Invoker(Host.Owner, move);
+                    Thread.Sleep(EmbeddedData.GetInt32(3));
+                    state.Offset = VXNEasingController.EasingOutController(state.Offset, target, EmbeddedData.GetInt32(15));
+                }
+
+                // The anchor is set only after the last frame, so it applies at the final
+                // position.
+                VXNAsync.Invoker(Host.Owner, new Action(ApplyAnchor));
+
+                if (Host.Callback != null)
+                    Host.Callback();
+            }
+
+            /// <summary>
+            /// graphContainerのアンカーを設定
+            /// </summary>
+            private void ApplyAnchor()
+            {
+                Host.Owner.graphContainer.Anchor = (AnchorStyles)EmbeddedData.GetInt32(17);
+            }
+
+            internal sealed class SlideOutState
+            {
+                public PanelPositions Parent;
+                public CallbackContext Host;
+                public int Offset;
+
+                /// <summary>
+                /// graphContainerを現在のオフセット位置へ移動
+                /// </summary>
+                public void MoveControl()
+                {
+                    // Starts BaseOffset to the left and moves right: BaseOffset 200 with Offset
+                    // 150 gives X -50.
+                    Host.Owner.graphContainer.Location = new Point(-Parent.BaseOffset + Offset, EmbeddedData.GetInt32(4));
+                }
+            }
+        }
+
+        #endregion
+
+        #region 画像ファイルの読み込み
+
+        /// <summary>
+        /// 画像ファイルを読み込んでビューアへ表示するクラス
+        /// </summary>
+        private sealed class ImageFileLoader
+        {
+            public string FilePath;
+            public PNGmicroForm Form;
+
+            /// <summary>
+            /// UIスレッド上で読み込みを開始
+            /// </summary>
+            public void BeginLoad()
+            {
+                VXNAsync.Invoker(Form, new Action(ApplyImage));
+            }
+
+            /// <summary>
+            /// 画像を表示し、ファイル名とサイズを表示
+            /// </summary>
+            public void ApplyImage()
+            {
+                // Clearing first leaves the viewer empty if FromFile throws for a missing or
+                // unreadable file.
+                Form.imageViewer.Image = null;
+                // Image.FromFile keeps the file locked while this image is alive.
+                Form.imageViewer.Image = Image.FromFile(FilePath);
+
+                Size size = VXNImageLoader.GetImageSizeReadFromFile(FilePath);
+                // The resource string receives width as {0} and height as {1}.
+                Form.statusLabel.Text = string.Format(ResourceLoader.LookupString(25163), size.Width, size.Height);
+
+                Form.viewerLabel.Text = Path.GetFileName(FilePath);
+            }
+        }
+
+        #endregion
+
+        #region ファイル情報
+
+        /// <summary>
+        /// A struct, so assigning or passing a FileJob copies every field.
+        /// </summary>
+        private struct FileJob
+        {
+            public string Name;
+            public int Index;
+            public bool IsSelected;
+            public string Description;
+        }
+
+        #endregion
+    }
+}
