@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using VXN;
 using System.Xml.XPath;
 
 using App;

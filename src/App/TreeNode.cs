@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using VXN;
 using System.Xml.XPath;
 
 using App;

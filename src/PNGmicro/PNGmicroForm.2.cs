@@ -142,6 +142,39 @@ namespace PNGmicro
             }
         }
 
+        /// <summary>
+        /// Where a job's result goes: the source itself when overwriting, else the folder chosen
+        /// by the save type, with the rename text before or after the file name when renaming.
+        /// </summary>
+        private string OutputPathFor(string source)
+        {
+            if (isDragging)
+            {
+                return source;
+            }
+
+            string folder;
+            switch (saveType)
+            {
+                case Config.SaveToType.Desktop:
+                    folder = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+                    break;
+                case Config.SaveToType.Choose:
+                    folder = currentFolder;
+                    break;
+                default:
+                    folder = Path.GetDirectoryName(source);
+                    break;
+            }
+
+            string name = Path.GetFileNameWithoutExtension(source);
+            if (isRenaming)
+            {
+                name = renameModelType == Config.RenameModelType.Prefix ? outputFolder + name : name + outputFolder;
+            }
+            return Path.Combine(folder, name + Path.GetExtension(source));
+        }
+
         private void ReportStatus(string text)
         {
             StatusTextSetter setter = new StatusTextSetter();
@@ -221,15 +254,16 @@ namespace PNGmicro
                         return;
                     }
 
-                    // The row has six cells: checked flag, placeholder thumbnail, file name, "--"
-                    // until a result is known, size in bytes, and full path.
-                    var objects = new object[6];
+                    // The row has nine cells: checked flag, placeholder thumbnail, file name, "--"
+                    // until a result is known, size in bytes, three result cells left empty, and
+                    // full path.
+                    var objects = new object[9];
                     objects[0] = true;
                     objects[1] = this.defaultImage;
                     objects[2] = Path.GetFileName(selectPath);
                     objects[3] = "--";
                     objects[4] = new FileInfo(selectPath).Length;
-                    objects[5] = selectPath;
+                    objects[8] = selectPath;
                     rows.Add(objects);
 
                     this.pendingFiles.Add(selectPath);
@@ -369,6 +403,55 @@ namespace PNGmicro
             this.moveDownButton.EnabledButton = this.moveDownButton.ToggleSecondaryImage == false;
             this.moveUpButton.EnabledButton = this.moveUpButton.ToggleSecondaryImage == false;
             #endregion
+        }
+
+        /// <summary>
+        /// A double-click on a row opens the preview of its file.
+        /// </summary>
+        private void OnFileGridCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // The header row has index -1.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+
+            this.fileGrid.Rows[e.RowIndex].Selected = true;
+            ArrangePreviewPanel(1, null);
+            ProcessRow(e.RowIndex);
+
+            this.moveUpButton.ToggleSecondaryImage = e.RowIndex <= 0;
+            this.moveDownButton.ToggleSecondaryImage = this.fileGrid.Rows.Count <= e.RowIndex + 1;
+            this.moveUpButton.EnabledButton = this.moveUpButton.ToggleSecondaryImage == false;
+            this.moveDownButton.EnabledButton = this.moveDownButton.ToggleSecondaryImage == false;
+        }
+
+        /// <summary>
+        /// A click on the viewer's bar closes the preview.
+        /// </summary>
+        private void OnViewerPanelClick(object sender, EventArgs e)
+        {
+            ArrangePreviewPanel(0, null);
+        }
+
+        private void OnZoomInClick(object sender, EventArgs e)
+        {
+            imageViewer.ZoomIn();
+        }
+
+        private void OnZoomOutClick(object sender, EventArgs e)
+        {
+            imageViewer.ZoomOut();
+        }
+
+        private void OnViewerPanelMouseMove(object sender, MouseEventArgs e)
+        {
+            OnMouseDragMove(sender, e);
+        }
+
+        private void OnGraphLabelMouseMove(object sender, MouseEventArgs e)
+        {
+            OnMouseDragMove(sender, e);
         }
 
         private void OnAddFilesClicked(object sender, EventArgs e)

@@ -10,6 +10,7 @@ using VXNFramework.Utilities;
 using ComponentFactory.Krypton.Toolkit;
 using Microsoft.WindowsAPICodePack.Taskbar;
 using App;
+using Message = PNGmicro.Properties.Message;
 
 namespace PNGmicro
 {
@@ -58,7 +59,7 @@ namespace PNGmicro
                                 String path = (String)updater.Row.Cells[Owner.checkColumnIndex].Value;
                                 // The row index travels with the job so later events can find the
                                 // row again.
-                                PendingItems.Enqueue(new FileJob() { Name = path, Index = updater.Row.Index });
+                                PendingItems.Enqueue(new FileJob() { Name = path, Index = updater.Row.Index, Description = Owner.OutputPathFor(path) });
                                 VXNAsync.Invoker(Owner, updater.MarkQueued);
                             }
                             else
@@ -284,8 +285,10 @@ namespace PNGmicro
 
             public void WriteSizes()
             {
-                RowMessage.Owner.fileGrid[RowMessage.Owner.pathColumnIndex, RowMessage.RowIndex].Value = NewSize;
-                RowMessage.Owner.fileGrid[RowMessage.Owner.sizeColumnIndex, RowMessage.RowIndex].Value = OriginalSize;
+                // The original size stays in pathColumnIndex and the new size goes to sizeColumnIndex,
+                // where SizeStatistics reads them.
+                RowMessage.Owner.fileGrid[RowMessage.Owner.pathColumnIndex, RowMessage.RowIndex].Value = OriginalSize;
+                RowMessage.Owner.fileGrid[RowMessage.Owner.sizeColumnIndex, RowMessage.RowIndex].Value = NewSize;
                 // A file that shrank stores a negative difference, so 1000 bytes before and 800
                 // after give -200.
                 RowMessage.Owner.fileGrid[RowMessage.Owner.dateColumnIndex, RowMessage.RowIndex].Value = (NewSize - OriginalSize);
@@ -397,6 +400,12 @@ namespace PNGmicro
         {
             public CallbackContext Context;
             public int Count;
+        }
+
+        private sealed partial class RowQueueWorker
+        {
+            public PNGmicroForm Owner;
+            public Queue<FileJob> PendingItems = new Queue<FileJob>();
         }
     }
 }

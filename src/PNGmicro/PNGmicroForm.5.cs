@@ -8,7 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using App;
-using Microsoft.WindowsAPICodePack.Shell;
 using VXNFramework.Animation;
 using VXNFramework.Async;
 using VXNFramework.Graphic;

@@ -488,6 +488,77 @@ namespace PNGmicro
         }
 
         /// <summary>
+        /// Start a batch: the start button turns to its stop image and the checked rows are
+        /// queued off the UI thread.
+        /// </summary>
+        private void _StatusBarProgress()
+        {
+            // The Choose folder is asked for once, before any job is queued.
+            if (Config.Instance.SaveTo == Config.SaveToType.Choose && !Config.Instance.OverwriteFiles)
+            {
+                using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+                {
+                    if (dialog.ShowDialog(this) != DialogResult.OK)
+                    {
+                        return;
+                    }
+                    currentFolder = dialog.SelectedPath;
+                }
+            }
+
+            isProcessing = false;
+            secondaryImageButton.ToggleSecondaryImage = true;
+            RowQueueWorker worker = new RowQueueWorker();
+            worker.Owner = this;
+            VXNAsync.AsyncExecuter(worker.RunBatch);
+        }
+
+        /// <summary>
+        /// A job is about to run: its row shows it is being processed.
+        /// </summary>
+        private void OnBeforeProcess(object sender, VXNParallelProcessor<FileJob>.ProcessEventArg e)
+        {
+            RowStatusUpdater updater = new RowStatusUpdater();
+            updater.Owner = this;
+            updater.EventArgs = e;
+            updater.RowIndex = e.item.Index;
+            VXNAsync.Invoker(this, updater.UpdateRowStatus);
+        }
+
+        /// <summary>
+        /// A job has finished: the ring and the taskbar move to the finished count out of the
+        /// batch's row count.
+        /// </summary>
+        private void OnAfterProcess(object sender, VXNParallelProcessor<FileJob>.ProcessEventArg e)
+        {
+            int completed;
+            lock (processLock)
+            {
+                completed = ++completedCount;
+            }
+            VXNAsync.Invoker(this, delegate
+            {
+                pieGraph.AnimatePie(completed, null);
+            });
+            SetTaskProgressValue(completed, failedCount);
+        }
+
+        /// <summary>
+        /// The batch is over: the start button is back and the summary is shown.
+        /// </summary>
+        private void OnThreadCompleted(object sender, EventArgs e)
+        {
+            SetTaskProgressState(TaskbarProgressBarState.NoProgress);
+            VXNAsync.Invoker(this, delegate
+            {
+                secondaryImageButton.ToggleSecondaryImage = false;
+                SizeStatistics statistics = new SizeStatistics();
+                statistics.Owner = this;
+                statistics.CalculateSizes();
+            });
+        }
+
+        /// <summary>
         /// DragDrop event on the Form class.
         /// </summary>
         /// <param name="sender">PNGmicroform object</param>
@@ -598,6 +669,77 @@ namespace PNGmicro
         {
             // Accept the dragged data as a copy.
             e.Effect = DragDropEffects.Copy;
+        }
+
+        /// <summary>
+        /// Show the controls that the constructor hid until the window is shown.
+        /// </summary>
+        private void OnFormShown(object sender, EventArgs e)
+        {
+            secondaryImageButton.Visible = true;
+            saveButton.Visible = true;
+            cancelButton.Visible = true;
+            graphPanel.Visible = true;
+            graphLabel.Visible = true;
+            ShowError(loadingText);
+            ReportStatus(PNGmicro.Properties.Message.fp());
+        }
+
+        /// <summary>
+        /// Keep the preview the size of the grid panel while it is shown.
+        /// </summary>
+        private void OnFormResize(object sender, EventArgs e)
+        {
+            if (graphContainer.Visible)
+            {
+                graphContainer.Size = gridPanel.Size;
+            }
+        }
+
+        private void OnSummaryPanelDragDrop(object sender, DragEventArgs e)
+        {
+            OnFileDropped(sender, e);
+        }
+
+        private void OnSummaryPanelDragEnter(object sender, DragEventArgs e)
+        {
+            OnDragEnter(sender, e);
+        }
+
+        /// <summary>
+        /// Put a thumbnail of the added row's file, fitting the row height, into its thumbnail
+        /// cell.
+        /// </summary>
+        /// <param name="e">Row change event arguments of the added row.</param>
+        private void _TableRowChanged(DataRowChangeEventArgs e)
+        {
+            string path = (string)e.Row[checkColumnIndex];
+            int height = fileGrid.RowTemplate.Height;
+            Image thumbnail;
+            using (Image image = Image.FromFile(path))
+            {
+                float scale = Math.Min((float)height / image.Width, (float)height / image.Height);
+                thumbnail = image.GetThumbnailImage(Math.Max(1, (int)(image.Width * scale)), Math.Max(1, (int)(image.Height * scale)), null, IntPtr.Zero);
+            }
+            VXNAsync.Invoker(this, delegate
+            {
+                e.Row[thumbnailColumn] = thumbnail;
+            });
+        }
+
+        /// <summary>
+        /// Hide the side menu when it is out.
+        /// </summary>
+        private void OnToolPanelClick(object sender, EventArgs e)
+        {
+            if (slideMenuPanel.IsMenuShown)
+            {
+                slideMenuPanel.HideMenu2();
+            }
+        }
+
+        private void OnToolPanelMouseHover(object sender, EventArgs e)
+        {
         }
 
         /// <summary>
