@@ -106,6 +106,19 @@ namespace ComponentFactory.Krypton.Toolkit
         public bool HideOuterBorders { get; set; }
         public PaletteMode PaletteMode { get; set; }
 
+        /// <summary>
+        /// Selecting a row in code drops the other rows when MultiSelect is off, as the Windows
+        /// grid does; Mono's grid keeps them.
+        /// </summary>
+        protected override void SetSelectedRowCore(int rowIndex, bool selected)
+        {
+            if (selected && !MultiSelect)
+            {
+                ClearSelection();
+            }
+            base.SetSelectedRowCore(rowIndex, selected);
+        }
+
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
