@@ -202,12 +202,13 @@ namespace PNGmicro
 
                 public void AnimatePie()
                 {
-                    // The totals are narrowed to int. In the default unchecked context a total
-                    // above int.MaxValue wraps instead of throwing.
-                    Parent.Owner.pieGraph.Maximum = (int)Parent.OriginalBytes;
+                    // The totals are narrowed to int, both divided by the same scale so that
+                    // a total above int.MaxValue still fits; below it the scale is 1.
+                    long scale = Math.Max(Parent.OriginalBytes, Parent.OptimizedBytes) / int.MaxValue + 1;
+                    Parent.Owner.pieGraph.Maximum = (int)(Parent.OriginalBytes / scale);
                     Parent.Owner.pieGraph.PieForeColor = Parent.Owner.accentColor;
                     Parent.Owner.pieGraph.AlertColor = Parent.Owner.accentColor;
-                    Parent.Owner.pieGraph.AnimatePie((int)Parent.OptimizedBytes, null);
+                    Parent.Owner.pieGraph.AnimatePie((int)(Parent.OptimizedBytes / scale), null);
                     VXNAsync.Invoker(Parent.Owner, LogSummary);
                 }
 

@@ -181,8 +181,14 @@ namespace PNGmicro
             {
                 // Clearing first leaves the viewer empty if FromFile throws for a missing or
                 // unreadable file.
+                Image previous = Form.imageViewer.Image;
                 Form.imageViewer.Image = null;
-                // Image.FromFile keeps the file locked while this image is alive.
+                // Image.FromFile keeps the file locked while this image is alive, so the one
+                // shown before is disposed to release its file.
+                if (previous != null)
+                {
+                    previous.Dispose();
+                }
                 Form.imageViewer.Image = Image.FromFile(FilePath);
 
                 Size size = VXNImageLoader.GetImageSizeReadFromFile(FilePath);
