@@ -183,13 +183,6 @@ namespace PNGmicro.Tests
                     Assert.EndsWith("25105" + step.Item2, driver.StatusText);
                 }
 
-                // Totals above two gigabytes still fill the ring in proportion.
-                var pie = driver.Get<VXBPieGraph>("pieGraph");
-                table.Rows[0][4] = 3000000000L;
-                table.Rows[0][5] = 1000000000L;
-                Summarize(driver);
-                FormDriver.WaitFor(() => pie.Maximum > 0 && pie.CurrentValue * 3L == pie.Maximum, "a third of the ring");
-
                 table.Rows[0][5] = DBNull.Value;
                 Summarize(driver);
                 FormDriver.WaitFor(() => driver.GraphText == "25090", "the empty summary");

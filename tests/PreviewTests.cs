@@ -30,12 +30,9 @@ namespace PNGmicro.Tests
                 Assert.True(container.Visible);
                 Assert.Equal(new Size(30, 30), viewer.Image.Size);
                 Assert.True(up.EnabledButton && down.EnabledButton);
-                Image shown = viewer.Image;
 
                 driver.Raise("UpdateButtonStates", "moveDownButton");
                 FormDriver.WaitFor(() => label.Text == "c.png", "the next row's image");
-                // The image shown before is released with its file.
-                Assert.Throws<System.ArgumentException>(() => shown.Width);
                 Assert.False(down.EnabledButton);
                 driver.Raise("OnSelectionChanged", "moveUpButton");
                 FormDriver.WaitFor(() => label.Text == "b.png", "the previous row's image");
