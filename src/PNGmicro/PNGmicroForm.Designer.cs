@@ -22,9 +22,9 @@ namespace PNGmicro
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(PNGmicroForm));
 			DataGridViewCellStyle alternatingRowsCellStyle = new DataGridViewCellStyle();
 			DataGridViewCellStyle rowsCellStyle = new DataGridViewCellStyle();
-			DataGridViewCellStyle sizeCellStyle = new DataGridViewCellStyle();
-			DataGridViewCellStyle dateCellStyle = new DataGridViewCellStyle();
-			DataGridViewCellStyle statusCellStyle = new DataGridViewCellStyle();
+			DataGridViewCellStyle originalSizeCellStyle = new DataGridViewCellStyle();
+			DataGridViewCellStyle optimizedSizeCellStyle = new DataGridViewCellStyle();
+			DataGridViewCellStyle sizeDifferenceCellStyle = new DataGridViewCellStyle();
 			this.statusStrip = new StatusStrip();
 			this.statusLabel = new ToolStripStatusLabel();
 			this.timeStatusLabel = new ToolStripStatusLabel();
@@ -56,25 +56,25 @@ namespace PNGmicro
 			this.infoLabel = new KryptonLabel();
 			this.fileGrid = new KryptonDataGridView();
 			this.selectColumn = new DataGridViewCheckBoxColumn();
-			this.warningImageColumn = new DataGridViewImageColumn();
+			this.thumbnailImageColumn = new DataGridViewImageColumn();
 			this.nameTextColumn = new DataGridViewTextBoxColumn();
-			this.pathTextColumn = new DataGridViewTextBoxColumn();
-			this.sizeTextColumn = new DataGridViewTextBoxColumn();
-			this.dateTextColumn = new DataGridViewTextBoxColumn();
 			this.statusTextColumn = new DataGridViewTextBoxColumn();
-			this.messageTextColumn = new DataGridViewTextBoxColumn();
-			this.extraTextColumn = new DataGridViewTextBoxColumn();
+			this.originalSizeTextColumn = new DataGridViewTextBoxColumn();
+			this.optimizedSizeTextColumn = new DataGridViewTextBoxColumn();
+			this.sizeDifferenceTextColumn = new DataGridViewTextBoxColumn();
+			this.resultTextColumn = new DataGridViewTextBoxColumn();
+			this.pathTextColumn = new DataGridViewTextBoxColumn();
 			this.resultDataSet = new DataSet();
 			this.fileTable = new DataTable();
-			this.linkColumnData = new DataColumn();
+			this.checkColumnData = new DataColumn();
 			this.thumbnailColumnData = new DataColumn();
 			this.nameColumnData = new DataColumn();
-			this.sizeColumnData = new DataColumn();
-			this.pathColumnData = new DataColumn();
 			this.statusColumnData = new DataColumn();
-			this.dateColumnData = new DataColumn();
-			this.progressColumnData = new DataColumn();
-			this.checkColumnData = new DataColumn();
+			this.originalSizeColumnData = new DataColumn();
+			this.optimizedSizeColumnData = new DataColumn();
+			this.sizeDifferenceColumnData = new DataColumn();
+			this.resultColumnData = new DataColumn();
+			this.pathColumnData = new DataColumn();
 			this.toolPanel = new KryptonPanel();
 			this.cancelButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.graphPanel = new Panel();
@@ -84,11 +84,11 @@ namespace PNGmicro
 			this.secondaryImageButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.pieGraph = new VXBPieGraph();
 			this.toolTip = new ToolTip(this.components);
-			this.thumbnailImageColumn = new DataGridViewImageColumn();
-			this.previewImageColumn = new DataGridViewImageColumn();
-			this.iconImageColumn = new DataGridViewImageColumn();
-			this.sourceImageColumn = new DataGridViewImageColumn();
-			this.resultImageColumn = new DataGridViewImageColumn();
+			this.unusedImageColumn1 = new DataGridViewImageColumn();
+			this.unusedImageColumn2 = new DataGridViewImageColumn();
+			this.unusedImageColumn3 = new DataGridViewImageColumn();
+			this.unusedImageColumn4 = new DataGridViewImageColumn();
+			this.unusedImageColumn5 = new DataGridViewImageColumn();
 			this.openFileDialog = new OpenFileDialog();
 			this.statusStrip.SuspendLayout();
 			((ISupportInitialize)this.gridPanel).BeginInit();
@@ -511,14 +511,14 @@ namespace PNGmicro
 			resources.ApplyResources(this.fileGrid, ResourceLoader.LookupString(24839));
 			DataGridViewColumn[] gridColumns = new DataGridViewColumn[EmbeddedData.GetInt32(47)];
 			gridColumns[EmbeddedData.GetInt32(4)] = this.selectColumn;
-			gridColumns[EmbeddedData.GetInt32(3)] = this.warningImageColumn;
+			gridColumns[EmbeddedData.GetInt32(3)] = this.thumbnailImageColumn;
 			gridColumns[EmbeddedData.GetInt32(1)] = this.nameTextColumn;
-			gridColumns[EmbeddedData.GetInt32(0)] = this.pathTextColumn;
-			gridColumns[EmbeddedData.GetInt32(15)] = this.sizeTextColumn;
-			gridColumns[EmbeddedData.GetInt32(6)] = this.dateTextColumn;
-			gridColumns[EmbeddedData.GetInt32(13)] = this.statusTextColumn;
-			gridColumns[EmbeddedData.GetInt32(18)] = this.messageTextColumn;
-			gridColumns[EmbeddedData.GetInt32(9)] = this.extraTextColumn;
+			gridColumns[EmbeddedData.GetInt32(0)] = this.statusTextColumn;
+			gridColumns[EmbeddedData.GetInt32(15)] = this.originalSizeTextColumn;
+			gridColumns[EmbeddedData.GetInt32(6)] = this.optimizedSizeTextColumn;
+			gridColumns[EmbeddedData.GetInt32(13)] = this.sizeDifferenceTextColumn;
+			gridColumns[EmbeddedData.GetInt32(18)] = this.resultTextColumn;
+			gridColumns[EmbeddedData.GetInt32(9)] = this.pathTextColumn;
 			this.fileGrid.Columns.AddRange(gridColumns);
 			this.fileGrid.DataMember = ResourceLoader.LookupString(26336);
 			this.fileGrid.DataSource = this.resultDataSet;
@@ -559,15 +559,15 @@ namespace PNGmicro
 			this.selectColumn.Name = ResourceLoader.LookupString(26357);
 			this.selectColumn.Resizable = (DataGridViewTriState)EmbeddedData.GetInt32(1);
 			// 
-			// warningImageColumn
+			// thumbnailImageColumn
 			// 
-			this.warningImageColumn.DataPropertyName = ResourceLoader.LookupString(26355);
-			resources.ApplyResources(this.warningImageColumn, ResourceLoader.LookupString(24616));
-			this.warningImageColumn.Image = PNGmicro.Properties.Resources.gp();
-			this.warningImageColumn.Name = ResourceLoader.LookupString(24616);
-			this.warningImageColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
-			this.warningImageColumn.Resizable = (DataGridViewTriState)EmbeddedData.GetInt32(1);
-			this.warningImageColumn.SortMode = (DataGridViewColumnSortMode)EmbeddedData.GetInt32(3);
+			this.thumbnailImageColumn.DataPropertyName = ResourceLoader.LookupString(26355);
+			resources.ApplyResources(this.thumbnailImageColumn, ResourceLoader.LookupString(24616));
+			this.thumbnailImageColumn.Image = PNGmicro.Properties.Resources.gp();
+			this.thumbnailImageColumn.Name = ResourceLoader.LookupString(24616);
+			this.thumbnailImageColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
+			this.thumbnailImageColumn.Resizable = (DataGridViewTriState)EmbeddedData.GetInt32(1);
+			this.thumbnailImageColumn.SortMode = (DataGridViewColumnSortMode)EmbeddedData.GetInt32(3);
 			// 
 			// nameTextColumn
 			// 
@@ -576,60 +576,60 @@ namespace PNGmicro
 			this.nameTextColumn.Name = ResourceLoader.LookupString(24630);
 			this.nameTextColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
 			// 
-			// pathTextColumn
-			// 
-			this.pathTextColumn.DataPropertyName = ResourceLoader.LookupString(26306);
-			resources.ApplyResources(this.pathTextColumn, ResourceLoader.LookupString(24596));
-			this.pathTextColumn.Name = ResourceLoader.LookupString(24596);
-			this.pathTextColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
-			// 
-			// sizeTextColumn
-			// 
-			this.sizeTextColumn.DataPropertyName = ResourceLoader.LookupString(26319);
-			sizeCellStyle.Alignment = (DataGridViewContentAlignment)EmbeddedData.GetInt32(87);
-			sizeCellStyle.Format = ResourceLoader.LookupString(26266);
-			sizeCellStyle.NullValue = null;
-			this.sizeTextColumn.DefaultCellStyle = sizeCellStyle;
-			resources.ApplyResources(this.sizeTextColumn, ResourceLoader.LookupString(26301));
-			this.sizeTextColumn.Name = ResourceLoader.LookupString(26301);
-			this.sizeTextColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
-			// 
-			// dateTextColumn
-			// 
-			this.dateTextColumn.DataPropertyName = ResourceLoader.LookupString(26332);
-			dateCellStyle.Alignment = (DataGridViewContentAlignment)EmbeddedData.GetInt32(87);
-			dateCellStyle.Format = ResourceLoader.LookupString(26266);
-			dateCellStyle.NullValue = null;
-			this.dateTextColumn.DefaultCellStyle = dateCellStyle;
-			resources.ApplyResources(this.dateTextColumn, ResourceLoader.LookupString(26213));
-			this.dateTextColumn.Name = ResourceLoader.LookupString(26213);
-			this.dateTextColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
-			// 
 			// statusTextColumn
 			// 
-			this.statusTextColumn.DataPropertyName = ResourceLoader.LookupString(26275);
-			statusCellStyle.Alignment = (DataGridViewContentAlignment)EmbeddedData.GetInt32(87);
-			statusCellStyle.Format = ResourceLoader.LookupString(26266);
-			statusCellStyle.NullValue = null;
-			this.statusTextColumn.DefaultCellStyle = statusCellStyle;
-			resources.ApplyResources(this.statusTextColumn, ResourceLoader.LookupString(26188));
-			this.statusTextColumn.Name = ResourceLoader.LookupString(26188);
+			this.statusTextColumn.DataPropertyName = ResourceLoader.LookupString(26306);
+			resources.ApplyResources(this.statusTextColumn, ResourceLoader.LookupString(24596));
+			this.statusTextColumn.Name = ResourceLoader.LookupString(24596);
 			this.statusTextColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
 			// 
-			// messageTextColumn
+			// originalSizeTextColumn
 			// 
-			this.messageTextColumn.DataPropertyName = ResourceLoader.LookupString(26281);
-			resources.ApplyResources(this.messageTextColumn, ResourceLoader.LookupString(26156));
-			this.messageTextColumn.Name = ResourceLoader.LookupString(26156);
-			this.messageTextColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
+			this.originalSizeTextColumn.DataPropertyName = ResourceLoader.LookupString(26319);
+			originalSizeCellStyle.Alignment = (DataGridViewContentAlignment)EmbeddedData.GetInt32(87);
+			originalSizeCellStyle.Format = ResourceLoader.LookupString(26266);
+			originalSizeCellStyle.NullValue = null;
+			this.originalSizeTextColumn.DefaultCellStyle = originalSizeCellStyle;
+			resources.ApplyResources(this.originalSizeTextColumn, ResourceLoader.LookupString(26301));
+			this.originalSizeTextColumn.Name = ResourceLoader.LookupString(26301);
+			this.originalSizeTextColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
 			// 
-			// extraTextColumn
+			// optimizedSizeTextColumn
 			// 
-			this.extraTextColumn.AutoSizeMode = (DataGridViewAutoSizeColumnMode)EmbeddedData.GetInt32(39);
-			this.extraTextColumn.DataPropertyName = ResourceLoader.LookupString(26288);
-			resources.ApplyResources(this.extraTextColumn, ResourceLoader.LookupString(26124));
-			this.extraTextColumn.Name = ResourceLoader.LookupString(26124);
-			this.extraTextColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
+			this.optimizedSizeTextColumn.DataPropertyName = ResourceLoader.LookupString(26332);
+			optimizedSizeCellStyle.Alignment = (DataGridViewContentAlignment)EmbeddedData.GetInt32(87);
+			optimizedSizeCellStyle.Format = ResourceLoader.LookupString(26266);
+			optimizedSizeCellStyle.NullValue = null;
+			this.optimizedSizeTextColumn.DefaultCellStyle = optimizedSizeCellStyle;
+			resources.ApplyResources(this.optimizedSizeTextColumn, ResourceLoader.LookupString(26213));
+			this.optimizedSizeTextColumn.Name = ResourceLoader.LookupString(26213);
+			this.optimizedSizeTextColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
+			// 
+			// sizeDifferenceTextColumn
+			// 
+			this.sizeDifferenceTextColumn.DataPropertyName = ResourceLoader.LookupString(26275);
+			sizeDifferenceCellStyle.Alignment = (DataGridViewContentAlignment)EmbeddedData.GetInt32(87);
+			sizeDifferenceCellStyle.Format = ResourceLoader.LookupString(26266);
+			sizeDifferenceCellStyle.NullValue = null;
+			this.sizeDifferenceTextColumn.DefaultCellStyle = sizeDifferenceCellStyle;
+			resources.ApplyResources(this.sizeDifferenceTextColumn, ResourceLoader.LookupString(26188));
+			this.sizeDifferenceTextColumn.Name = ResourceLoader.LookupString(26188);
+			this.sizeDifferenceTextColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
+			// 
+			// resultTextColumn
+			// 
+			this.resultTextColumn.DataPropertyName = ResourceLoader.LookupString(26281);
+			resources.ApplyResources(this.resultTextColumn, ResourceLoader.LookupString(26156));
+			this.resultTextColumn.Name = ResourceLoader.LookupString(26156);
+			this.resultTextColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
+			// 
+			// pathTextColumn
+			// 
+			this.pathTextColumn.AutoSizeMode = (DataGridViewAutoSizeColumnMode)EmbeddedData.GetInt32(39);
+			this.pathTextColumn.DataPropertyName = ResourceLoader.LookupString(26288);
+			resources.ApplyResources(this.pathTextColumn, ResourceLoader.LookupString(26124));
+			this.pathTextColumn.Name = ResourceLoader.LookupString(26124);
+			this.pathTextColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
 			// 
 			// resultDataSet
 			// 
@@ -642,23 +642,23 @@ namespace PNGmicro
 			// fileTable
 			// 
 			DataColumn[] tableColumns = new DataColumn[EmbeddedData.GetInt32(47)];
-			tableColumns[EmbeddedData.GetInt32(4)] = this.linkColumnData;
+			tableColumns[EmbeddedData.GetInt32(4)] = this.checkColumnData;
 			tableColumns[EmbeddedData.GetInt32(3)] = this.thumbnailColumnData;
 			tableColumns[EmbeddedData.GetInt32(1)] = this.nameColumnData;
-			tableColumns[EmbeddedData.GetInt32(0)] = this.sizeColumnData;
-			tableColumns[EmbeddedData.GetInt32(15)] = this.pathColumnData;
-			tableColumns[EmbeddedData.GetInt32(6)] = this.statusColumnData;
-			tableColumns[EmbeddedData.GetInt32(13)] = this.dateColumnData;
-			tableColumns[EmbeddedData.GetInt32(18)] = this.progressColumnData;
-			tableColumns[EmbeddedData.GetInt32(9)] = this.checkColumnData;
+			tableColumns[EmbeddedData.GetInt32(0)] = this.statusColumnData;
+			tableColumns[EmbeddedData.GetInt32(15)] = this.originalSizeColumnData;
+			tableColumns[EmbeddedData.GetInt32(6)] = this.optimizedSizeColumnData;
+			tableColumns[EmbeddedData.GetInt32(13)] = this.sizeDifferenceColumnData;
+			tableColumns[EmbeddedData.GetInt32(18)] = this.resultColumnData;
+			tableColumns[EmbeddedData.GetInt32(9)] = this.pathColumnData;
 			this.fileTable.Columns.AddRange(tableColumns);
 			this.fileTable.RemotingFormat = (SerializationFormat)EmbeddedData.GetInt32(3);
 			this.fileTable.TableName = ResourceLoader.LookupString(26336);
 			// 
-			// linkColumnData
+			// checkColumnData
 			// 
-			this.linkColumnData.ColumnName = ResourceLoader.LookupString(26357);
-			this.linkColumnData.DataType = typeof(bool);
+			this.checkColumnData.ColumnName = ResourceLoader.LookupString(26357);
+			this.checkColumnData.DataType = typeof(bool);
 			// 
 			// thumbnailColumnData
 			// 
@@ -669,33 +669,33 @@ namespace PNGmicro
 			// 
 			this.nameColumnData.ColumnName = ResourceLoader.LookupString(26309);
 			// 
-			// sizeColumnData
+			// statusColumnData
 			// 
-			this.sizeColumnData.ColumnName = ResourceLoader.LookupString(26306);
+			this.statusColumnData.ColumnName = ResourceLoader.LookupString(26306);
+			// 
+			// originalSizeColumnData
+			// 
+			this.originalSizeColumnData.Caption = ResourceLoader.LookupString(26319);
+			this.originalSizeColumnData.ColumnName = ResourceLoader.LookupString(26319);
+			this.originalSizeColumnData.DataType = typeof(long);
+			// 
+			// optimizedSizeColumnData
+			// 
+			this.optimizedSizeColumnData.ColumnName = ResourceLoader.LookupString(26332);
+			this.optimizedSizeColumnData.DataType = typeof(long);
+			// 
+			// sizeDifferenceColumnData
+			// 
+			this.sizeDifferenceColumnData.ColumnName = ResourceLoader.LookupString(26275);
+			this.sizeDifferenceColumnData.DataType = typeof(long);
+			// 
+			// resultColumnData
+			// 
+			this.resultColumnData.ColumnName = ResourceLoader.LookupString(26281);
 			// 
 			// pathColumnData
 			// 
-			this.pathColumnData.Caption = ResourceLoader.LookupString(26319);
-			this.pathColumnData.ColumnName = ResourceLoader.LookupString(26319);
-			this.pathColumnData.DataType = typeof(long);
-			// 
-			// statusColumnData
-			// 
-			this.statusColumnData.ColumnName = ResourceLoader.LookupString(26332);
-			this.statusColumnData.DataType = typeof(long);
-			// 
-			// dateColumnData
-			// 
-			this.dateColumnData.ColumnName = ResourceLoader.LookupString(26275);
-			this.dateColumnData.DataType = typeof(long);
-			// 
-			// progressColumnData
-			// 
-			this.progressColumnData.ColumnName = ResourceLoader.LookupString(26281);
-			// 
-			// checkColumnData
-			// 
-			this.checkColumnData.ColumnName = ResourceLoader.LookupString(26288);
+			this.pathColumnData.ColumnName = ResourceLoader.LookupString(26288);
 			// 
 			// toolPanel
 			// 
@@ -810,50 +810,50 @@ namespace PNGmicro
 			this.pieGraph.TextOffset = new Point(EmbeddedData.GetInt32(4), EmbeddedData.GetInt32(4));
 			this.pieGraph.VisibleCounter = EmbeddedData.GetInt32(4) != 0;
 			// 
-			// thumbnailImageColumn
+			// unusedImageColumn1
 			// 
-			this.thumbnailImageColumn.DataPropertyName = ResourceLoader.LookupString(24616);
-			resources.ApplyResources(this.thumbnailImageColumn, ResourceLoader.LookupString(25019));
-			this.thumbnailImageColumn.Image = PNGmicro.Properties.Resources.gp();
-			this.thumbnailImageColumn.Name = ResourceLoader.LookupString(25019);
+			this.unusedImageColumn1.DataPropertyName = ResourceLoader.LookupString(24616);
+			resources.ApplyResources(this.unusedImageColumn1, ResourceLoader.LookupString(25019));
+			this.unusedImageColumn1.Image = PNGmicro.Properties.Resources.gp();
+			this.unusedImageColumn1.Name = ResourceLoader.LookupString(25019);
 			// 
-			// previewImageColumn
+			// unusedImageColumn2
 			// 
-			this.previewImageColumn.DataPropertyName = ResourceLoader.LookupString(26355);
-			resources.ApplyResources(this.previewImageColumn, ResourceLoader.LookupString(24988));
-			this.previewImageColumn.Image = PNGmicro.Properties.Resources.gp();
-			this.previewImageColumn.Name = ResourceLoader.LookupString(24988);
-			this.previewImageColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
-			this.previewImageColumn.Resizable = (DataGridViewTriState)EmbeddedData.GetInt32(1);
-			this.previewImageColumn.SortMode = (DataGridViewColumnSortMode)EmbeddedData.GetInt32(3);
+			this.unusedImageColumn2.DataPropertyName = ResourceLoader.LookupString(26355);
+			resources.ApplyResources(this.unusedImageColumn2, ResourceLoader.LookupString(24988));
+			this.unusedImageColumn2.Image = PNGmicro.Properties.Resources.gp();
+			this.unusedImageColumn2.Name = ResourceLoader.LookupString(24988);
+			this.unusedImageColumn2.ReadOnly = EmbeddedData.GetInt32(3) != 0;
+			this.unusedImageColumn2.Resizable = (DataGridViewTriState)EmbeddedData.GetInt32(1);
+			this.unusedImageColumn2.SortMode = (DataGridViewColumnSortMode)EmbeddedData.GetInt32(3);
 			// 
-			// iconImageColumn
+			// unusedImageColumn3
 			// 
-			this.iconImageColumn.DataPropertyName = ResourceLoader.LookupString(26355);
-			resources.ApplyResources(this.iconImageColumn, ResourceLoader.LookupString(24949));
-			this.iconImageColumn.Image = PNGmicro.Properties.Resources.gp();
-			this.iconImageColumn.Name = ResourceLoader.LookupString(24949);
-			this.iconImageColumn.Resizable = (DataGridViewTriState)EmbeddedData.GetInt32(1);
-			this.iconImageColumn.SortMode = (DataGridViewColumnSortMode)EmbeddedData.GetInt32(3);
+			this.unusedImageColumn3.DataPropertyName = ResourceLoader.LookupString(26355);
+			resources.ApplyResources(this.unusedImageColumn3, ResourceLoader.LookupString(24949));
+			this.unusedImageColumn3.Image = PNGmicro.Properties.Resources.gp();
+			this.unusedImageColumn3.Name = ResourceLoader.LookupString(24949);
+			this.unusedImageColumn3.Resizable = (DataGridViewTriState)EmbeddedData.GetInt32(1);
+			this.unusedImageColumn3.SortMode = (DataGridViewColumnSortMode)EmbeddedData.GetInt32(3);
 			// 
-			// sourceImageColumn
+			// unusedImageColumn4
 			// 
-			this.sourceImageColumn.DataPropertyName = ResourceLoader.LookupString(26355);
-			resources.ApplyResources(this.sourceImageColumn, ResourceLoader.LookupString(24910));
-			this.sourceImageColumn.Image = PNGmicro.Properties.Resources.gp();
-			this.sourceImageColumn.Name = ResourceLoader.LookupString(24910);
-			this.sourceImageColumn.ReadOnly = EmbeddedData.GetInt32(3) != 0;
-			this.sourceImageColumn.Resizable = (DataGridViewTriState)EmbeddedData.GetInt32(1);
-			this.sourceImageColumn.SortMode = (DataGridViewColumnSortMode)EmbeddedData.GetInt32(3);
+			this.unusedImageColumn4.DataPropertyName = ResourceLoader.LookupString(26355);
+			resources.ApplyResources(this.unusedImageColumn4, ResourceLoader.LookupString(24910));
+			this.unusedImageColumn4.Image = PNGmicro.Properties.Resources.gp();
+			this.unusedImageColumn4.Name = ResourceLoader.LookupString(24910);
+			this.unusedImageColumn4.ReadOnly = EmbeddedData.GetInt32(3) != 0;
+			this.unusedImageColumn4.Resizable = (DataGridViewTriState)EmbeddedData.GetInt32(1);
+			this.unusedImageColumn4.SortMode = (DataGridViewColumnSortMode)EmbeddedData.GetInt32(3);
 			// 
-			// resultImageColumn
+			// unusedImageColumn5
 			// 
-			this.resultImageColumn.DataPropertyName = ResourceLoader.LookupString(26355);
-			resources.ApplyResources(this.resultImageColumn, ResourceLoader.LookupString(25037));
-			this.resultImageColumn.Image = PNGmicro.Properties.Resources.gp();
-			this.resultImageColumn.Name = ResourceLoader.LookupString(25037);
-			this.resultImageColumn.Resizable = (DataGridViewTriState)EmbeddedData.GetInt32(1);
-			this.resultImageColumn.SortMode = (DataGridViewColumnSortMode)EmbeddedData.GetInt32(3);
+			this.unusedImageColumn5.DataPropertyName = ResourceLoader.LookupString(26355);
+			resources.ApplyResources(this.unusedImageColumn5, ResourceLoader.LookupString(25037));
+			this.unusedImageColumn5.Image = PNGmicro.Properties.Resources.gp();
+			this.unusedImageColumn5.Name = ResourceLoader.LookupString(25037);
+			this.unusedImageColumn5.Resizable = (DataGridViewTriState)EmbeddedData.GetInt32(1);
+			this.unusedImageColumn5.SortMode = (DataGridViewColumnSortMode)EmbeddedData.GetInt32(3);
 			// 
 			// openFileDialog
 			// 

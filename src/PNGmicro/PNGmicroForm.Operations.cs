@@ -100,7 +100,7 @@ namespace PNGmicro
                         case ProcessStatus.SUCCSESS:
                             sizes.NewSize = result.AfterFileSize;
 
-                            fileGrid[currentRow, rowContext.RowIndex].Style = alternateCellStyle;
+                            fileGrid[resultColumnIndex, rowContext.RowIndex].Style = alternateCellStyle;
 
                             File.Copy(BeforeFile, job.Description, true);
 
@@ -109,22 +109,22 @@ namespace PNGmicro
                             // a zero original size throws no exception.
                             float resultCalc = (1f - (float)sizes.NewSize / (float)sizes.OriginalSize) * 100f;
 
-                            fileGrid[currentRow, rowContext.RowIndex].Value = String.Concat(resultCalc.ToString("F2"), "％");
+                            fileGrid[resultColumnIndex, rowContext.RowIndex].Value = String.Concat(resultCalc.ToString("F2"), "％");
                             break;
 
                         case ProcessStatus.EQUAL:
                             sizes.NewSize = sizes.OriginalSize;
                             File.Copy(AfterFile, job.Description, true);
 
-                            fileGrid[currentRow, rowContext.RowIndex].Style = errorCellStyle;
-                            fileGrid[currentRow, rowContext.RowIndex].Value = Properties.Message.PNGmicroMessage303;
+                            fileGrid[resultColumnIndex, rowContext.RowIndex].Style = errorCellStyle;
+                            fileGrid[resultColumnIndex, rowContext.RowIndex].Value = Properties.Message.PNGmicroMessage303;
                             break;
 
                         default:
                             sizes.NewSize = sizes.OriginalSize;
 
-                            fileGrid[currentRow, rowContext.RowIndex].Value = Properties.Message.PNGmicroMessage304;
-                            fileGrid[currentRow, rowContext.RowIndex].Style = errorStyle;
+                            fileGrid[resultColumnIndex, rowContext.RowIndex].Value = Properties.Message.PNGmicroMessage304;
+                            fileGrid[resultColumnIndex, rowContext.RowIndex].Style = errorStyle;
                             break;
                     }
 
@@ -258,12 +258,12 @@ namespace PNGmicro
                     // until a result is known, size in bytes, three result cells left empty, and
                     // full path.
                     var objects = new object[9];
-                    objects[0] = true;
-                    objects[1] = this.defaultImage;
-                    objects[2] = Path.GetFileName(selectPath);
-                    objects[3] = "--";
-                    objects[4] = new FileInfo(selectPath).Length;
-                    objects[8] = selectPath;
+                    objects[checkColumnIndex] = true;
+                    objects[thumbnailColumnIndex] = this.defaultImage;
+                    objects[nameColumnIndex] = Path.GetFileName(selectPath);
+                    objects[statusColumnIndex] = "--";
+                    objects[originalSizeColumnIndex] = new FileInfo(selectPath).Length;
+                    objects[pathColumnIndex] = selectPath;
                     rows.Add(objects);
 
                     this.pendingFiles.Add(selectPath);
@@ -333,9 +333,9 @@ namespace PNGmicro
             {
                 ImageFileLoader loader = new ImageFileLoader();
                 loader.Form = this;
-                // The path comes from the cell at checkColumnIndex. A missing file is skipped
+                // The path comes from the cell at pathColumnIndex. A missing file is skipped
                 // silently.
-                loader.FilePath = (string)this.fileGrid.Rows[index].Cells[checkColumnIndex].Value;
+                loader.FilePath = (string)this.fileGrid.Rows[index].Cells[pathColumnIndex].Value;
 
                 if (!File.Exists(loader.FilePath))
                 {

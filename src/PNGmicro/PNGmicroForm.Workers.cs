@@ -54,9 +54,9 @@ namespace PNGmicro
                             updater.Worker = this;
                             // Only rows whose checkbox cell is true are enqueued. A null cell
                             // makes the bool cast throw, which the catch above reports.
-                            if ((bool)updater.Row.Cells[Owner.sizeMargin].Value)
+                            if ((bool)updater.Row.Cells[Owner.checkColumnIndex].Value)
                             {
-                                String path = (String)updater.Row.Cells[Owner.checkColumnIndex].Value;
+                                String path = (String)updater.Row.Cells[Owner.pathColumnIndex].Value;
                                 // The row index travels with the job so later events can find the
                                 // row again.
                                 PendingItems.Enqueue(new FileJob() { Name = path, Index = updater.Row.Index, Description = Owner.OutputPathFor(path) });
@@ -83,7 +83,7 @@ namespace PNGmicro
 
                     Owner.parallelProcessor = new VXNParallelProcessor<FileJob>(Owner.ProcessFile);
                     Owner.parallelProcessor.SetProcess(PendingItems);
-                    Owner.parallelProcessor.ThreadNumber = VXNCPUUtil.GetParallelThreads(Owner.thumbnailColumnIndex);
+                    Owner.parallelProcessor.ThreadNumber = VXNCPUUtil.GetParallelThreads(Owner.threadDivisor);
                     // The handlers are attached before Start, so the events for the first item
                     // reach the form.
                     Owner.parallelProcessor.AfterProcess += new EventHandler<VXNParallelProcessor<FileJob>.ProcessEventArg>(Owner.OnAfterProcess);
@@ -116,14 +116,14 @@ namespace PNGmicro
 
                 public void MarkQueued()
                 {
-                    Row.Cells[Worker.Owner.currentRow].Value = ResourceLoader.LookupString(25120);
-                    Row.Cells[Worker.Owner.currentRow].Style = Worker.Owner.defaultCellStyle;
+                    Row.Cells[Worker.Owner.resultColumnIndex].Value = ResourceLoader.LookupString(25120);
+                    Row.Cells[Worker.Owner.resultColumnIndex].Style = Worker.Owner.defaultCellStyle;
                 }
 
                 public void MarkWaiting()
                 {
-                    Row.Cells[Worker.Owner.currentRow].Value = ResourceLoader.LookupString(25135);
-                    Row.Cells[Worker.Owner.currentRow].Style = Worker.Owner.defaultCellStyle;
+                    Row.Cells[Worker.Owner.resultColumnIndex].Value = ResourceLoader.LookupString(25135);
+                    Row.Cells[Worker.Owner.resultColumnIndex].Style = Worker.Owner.defaultCellStyle;
                 }
             }
         }
@@ -142,13 +142,13 @@ namespace PNGmicro
                 // instance to count one pass.
                 foreach (DataGridViewRow row in Owner.fileGrid.Rows)
                 {
-                    Object csize = row.Cells[Owner.sizeColumnIndex].Value;
+                    Object csize = row.Cells[Owner.optimizedSizeColumnIndex].Value;
                     if (csize is DBNull)
                         continue;
                     // Both cells must hold boxed longs, or the unboxing casts throw. Rows whose
                     // size cell is still DBNull, such as rows not yet processed, are left out of
                     // both totals.
-                    OriginalBytes += (long)row.Cells[Owner.pathColumnIndex].Value;
+                    OriginalBytes += (long)row.Cells[Owner.originalSizeColumnIndex].Value;
                     OptimizedBytes += (long)csize;
                 }
                 // The check also keeps the percentage below from dividing by zero. It is reached
@@ -229,8 +229,8 @@ namespace PNGmicro
             public void UpdateRowStatus()
             {
                 // The status cell is addressed by the job's Index, while scrolling uses RowIndex.
-                Owner.fileGrid[Owner.currentRow, EventArgs.item.Index].Value = Message.PROCESS_PROCESSING_TEXT;
-                Owner.fileGrid[Owner.currentRow, EventArgs.item.Index].Style = Owner.selectedCellStyle;
+                Owner.fileGrid[Owner.resultColumnIndex, EventArgs.item.Index].Value = Message.PROCESS_PROCESSING_TEXT;
+                Owner.fileGrid[Owner.resultColumnIndex, EventArgs.item.Index].Style = Owner.selectedCellStyle;
                 // Row 0 leaves the scroll position as it is.
                 if (RowIndex > 0)
                 {
@@ -246,35 +246,35 @@ namespace PNGmicro
 
             public void MarkDone()
             {
-                Owner.fileGrid[Owner.currentRow, RowIndex].Value = Message.PROCESS_SUCCESS_TEXT;
-                Owner.fileGrid[Owner.currentRow, RowIndex].Style = Owner.errorCellStyle;
+                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Value = Message.PROCESS_SUCCESS_TEXT;
+                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Style = Owner.errorCellStyle;
             }
 
             public void MarkError()
             {
-                Owner.fileGrid[Owner.currentRow, RowIndex].Value = Message.PROCESS_FAILURE_TEXT;
-                Owner.fileGrid[Owner.currentRow, RowIndex].Style = Owner.errorStyle;
+                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Value = Message.PROCESS_FAILURE_TEXT;
+                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Style = Owner.errorStyle;
             }
 
             public void ShowFinalSize()
             {
-                Owner.fileGrid[Owner.currentRow, RowIndex].Value = Message.PROCESS_COMPLETE_TEXT + Message.PROCESS_SKIPED_TEXT_CONTINUING_REASON;
+                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Value = Message.PROCESS_COMPLETE_TEXT + Message.PROCESS_SKIPED_TEXT_CONTINUING_REASON;
             }
 
             public void ShowSkippedSize()
             {
-                Owner.fileGrid[Owner.currentRow, RowIndex].Value = Message.PROCESS_COMPLETE_TEXT + Message.PROCESS_SKIPED_TEXT_STOP_REASON;
+                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Value = Message.PROCESS_COMPLETE_TEXT + Message.PROCESS_SKIPED_TEXT_STOP_REASON;
             }
 
             public void ShowMessage()
             {
-                Owner.fileGrid[Owner.currentRow, RowIndex].Value = Message.PROCESS_COMPLETE_TEXT;
+                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Value = Message.PROCESS_COMPLETE_TEXT;
             }
 
             public void MarkWarning()
             {
-                Owner.fileGrid[Owner.currentRow, RowIndex].Value = Message.PROCESS_WARNING_TEXT;
-                Owner.fileGrid[Owner.currentRow, RowIndex].Style = Owner.errorStyle;
+                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Value = Message.PROCESS_WARNING_TEXT;
+                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Style = Owner.errorStyle;
             }
         }
 
@@ -286,13 +286,13 @@ namespace PNGmicro
 
             public void WriteSizes()
             {
-                // The original size stays in pathColumnIndex and the new size goes to sizeColumnIndex,
+                // The original size stays in originalSizeColumnIndex and the new size goes to optimizedSizeColumnIndex,
                 // where SizeStatistics reads them.
-                RowMessage.Owner.fileGrid[RowMessage.Owner.pathColumnIndex, RowMessage.RowIndex].Value = OriginalSize;
-                RowMessage.Owner.fileGrid[RowMessage.Owner.sizeColumnIndex, RowMessage.RowIndex].Value = NewSize;
+                RowMessage.Owner.fileGrid[RowMessage.Owner.originalSizeColumnIndex, RowMessage.RowIndex].Value = OriginalSize;
+                RowMessage.Owner.fileGrid[RowMessage.Owner.optimizedSizeColumnIndex, RowMessage.RowIndex].Value = NewSize;
                 // A file that shrank stores a negative difference, so 1000 bytes before and 800
                 // after give -200.
-                RowMessage.Owner.fileGrid[RowMessage.Owner.dateColumnIndex, RowMessage.RowIndex].Value = (NewSize - OriginalSize);
+                RowMessage.Owner.fileGrid[RowMessage.Owner.sizeDifferenceColumnIndex, RowMessage.RowIndex].Value = (NewSize - OriginalSize);
             }
         }
 

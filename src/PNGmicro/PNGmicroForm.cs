@@ -49,16 +49,16 @@ namespace PNGmicro
         /// </summary>
         private volatile bool isProcessing;
 
-        private int thumbnailColumnIndex = 2;
-        private int sizeMargin;
-        private int thumbnailColumn = EmbeddedData.GetInt32(3);
+        private int threadDivisor = 2;
+        private int checkColumnIndex;
+        private int thumbnailColumnIndex = EmbeddedData.GetInt32(3);
         private int nameColumnIndex = 2;
         private int statusColumnIndex = EmbeddedData.GetInt32(0);
-        private int pathColumnIndex = EmbeddedData.GetInt32(15);
-        private int sizeColumnIndex = 5;
-        private int dateColumnIndex = 6;
-        private int currentRow = 7;
-        private int checkColumnIndex = EmbeddedData.GetInt32(9);
+        private int originalSizeColumnIndex = EmbeddedData.GetInt32(15);
+        private int optimizedSizeColumnIndex = 5;
+        private int sizeDifferenceColumnIndex = 6;
+        private int resultColumnIndex = 7;
+        private int pathColumnIndex = EmbeddedData.GetInt32(9);
 
         private TaskbarManager taskbarManager = null;
 
@@ -131,8 +131,8 @@ namespace PNGmicro
         private KryptonPanel gridPanel;
         private DataTable fileTable;
         private DataColumn nameColumnData;
-        private DataColumn pathColumnData;
-        private DataColumn statusColumnData;
+        private DataColumn originalSizeColumnData;
+        private DataColumn optimizedSizeColumnData;
         private DataSet resultDataSet;
         private KryptonDataGridView fileGrid;
         private KryptonPanel toolPanel;
@@ -141,10 +141,10 @@ namespace PNGmicro
         private KryptonPanel mainPanel;
         private VXNSlideMenuPanel slideMenuPanel;
         private VXNImageButton menuButton;
-        private DataColumn sizeColumnData;
-        private DataColumn dateColumnData;
-        private DataColumn progressColumnData;
-        private DataColumn checkColumnData;
+        private DataColumn statusColumnData;
+        private DataColumn sizeDifferenceColumnData;
+        private DataColumn resultColumnData;
+        private DataColumn pathColumnData;
         private VXBPieGraph pieGraph;
         private VXNImageButton secondaryImageButton;
         private VXNImageButton saveButton;
@@ -159,21 +159,21 @@ namespace PNGmicro
         private Panel viewerHost;
         private KryptonLabel viewerLabel;
         private DataColumn thumbnailColumnData;
-        private DataGridViewImageColumn thumbnailImageColumn;
-        private DataGridViewImageColumn previewImageColumn;
-        private DataGridViewImageColumn iconImageColumn;
-        private DataColumn linkColumnData;
-        private DataGridViewImageColumn sourceImageColumn;
-        private DataGridViewImageColumn resultImageColumn;
+        private DataGridViewImageColumn unusedImageColumn1;
+        private DataGridViewImageColumn unusedImageColumn2;
+        private DataGridViewImageColumn unusedImageColumn3;
+        private DataColumn checkColumnData;
+        private DataGridViewImageColumn unusedImageColumn4;
+        private DataGridViewImageColumn unusedImageColumn5;
         private DataGridViewCheckBoxColumn selectColumn;
-        private DataGridViewImageColumn warningImageColumn;
+        private DataGridViewImageColumn thumbnailImageColumn;
         private DataGridViewTextBoxColumn nameTextColumn;
-        private DataGridViewTextBoxColumn pathTextColumn;
-        private DataGridViewTextBoxColumn sizeTextColumn;
-        private DataGridViewTextBoxColumn dateTextColumn;
         private DataGridViewTextBoxColumn statusTextColumn;
-        private DataGridViewTextBoxColumn messageTextColumn;
-        private DataGridViewTextBoxColumn extraTextColumn;
+        private DataGridViewTextBoxColumn originalSizeTextColumn;
+        private DataGridViewTextBoxColumn optimizedSizeTextColumn;
+        private DataGridViewTextBoxColumn sizeDifferenceTextColumn;
+        private DataGridViewTextBoxColumn resultTextColumn;
+        private DataGridViewTextBoxColumn pathTextColumn;
         private VXNImageButton moveDownButton;
         private VXNImageButton moveUpButton;
         private VXNImageButton cancelButton;
@@ -418,7 +418,7 @@ namespace PNGmicro
             }
 
             // Set thumbnail column.
-            fileGrid.Columns[thumbnailColumn].Visible = Config.Instance.ShowThumbNail;
+            fileGrid.Columns[thumbnailColumnIndex].Visible = Config.Instance.ShowThumbNail;
         }
 
         /// <summary>
@@ -713,7 +713,7 @@ namespace PNGmicro
         /// <param name="e">Row change event arguments of the added row.</param>
         private void _TableRowChanged(DataRowChangeEventArgs e)
         {
-            string path = (string)e.Row[checkColumnIndex];
+            string path = (string)e.Row[pathColumnIndex];
             int height = fileGrid.RowTemplate.Height;
             Image thumbnail;
             using (Image image = Image.FromFile(path))
@@ -723,7 +723,7 @@ namespace PNGmicro
             }
             VXNAsync.Invoker(this, delegate
             {
-                e.Row[thumbnailColumn] = thumbnail;
+                e.Row[thumbnailColumnIndex] = thumbnail;
             });
         }
 
