@@ -26,7 +26,7 @@ namespace PNGmicro.Tests
                 Assert.Equal(a, driver.Row("A.PNG").Cells[8].Value);
                 Assert.Equal(new FileInfo(c).Length, driver.Row("c.Png").Cells[4].Value);
                 Assert.Equal("3" + "25587", driver.GraphText);
-                Assert.False(driver.Get<Control>("summaryPanel").Visible);
+                Assert.False(driver.Get<Control>("dropPanel").Visible);
 
                 driver.Drop(3, b);
                 Assert.Equal(3, driver.Grid.RowCount);
@@ -45,7 +45,7 @@ namespace PNGmicro.Tests
                 FormDriver.WaitFor(() => driver.GraphText == "fg", "the empty result");
 
                 Assert.Equal(0, driver.Grid.RowCount);
-                Assert.True(driver.Get<Control>("summaryPanel").Visible);
+                Assert.True(driver.Get<Control>("dropPanel").Visible);
             }
         }
 
@@ -77,11 +77,11 @@ namespace PNGmicro.Tests
                 files.Photo("b.png");
                 driver.Drop(2, files.Folder);
 
-                driver.Raise("ResetResultsView", "saveButton");
+                driver.Raise("ResetResultsView", "clearButton");
                 FormDriver.WaitFor(() => driver.GraphText == "fj", "the cleared view");
 
                 Assert.Equal(0, driver.Grid.RowCount);
-                Assert.True(driver.Get<Control>("summaryPanel").Visible);
+                Assert.True(driver.Get<Control>("dropPanel").Visible);
                 Assert.Equal(0, driver.Get<VXBPieGraph>("pieGraph").CurrentValue);
                 Assert.Equal("fp", driver.StatusText);
 

@@ -37,7 +37,7 @@ namespace PNGmicro.Tests
             }
             Form = new PNGmicroForm();
             Form.Show();
-            WaitFor(() => Get<Control>("graphLabel").Visible, "the window is shown");
+            WaitFor(() => Get<Control>("messageLabel").Visible, "the window is shown");
         }
 
         public DataGridView Grid
@@ -47,7 +47,7 @@ namespace PNGmicro.Tests
 
         public string GraphText
         {
-            get { return Get<Control>("graphLabel").Text; }
+            get { return Get<Control>("messageLabel").Text; }
         }
 
         public string StatusText
@@ -80,10 +80,10 @@ namespace PNGmicro.Tests
         /// <summary>Drops the paths on the empty-list panel and waits for the grid to hold the rows.</summary>
         public void Drop(int expectedRows, params string[] paths)
         {
-            Get<Control>("graphLabel").Text = "";
+            Get<Control>("messageLabel").Text = "";
             var data = new DataObject(DataFormats.FileDrop, paths);
             var e = new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
-            Call("OnSummaryPanelDragDrop", Get<object>("summaryPanel"), e);
+            Call("OnDropPanelDragDrop", Get<object>("dropPanel"), e);
             WaitFor(() => GraphText.Length > 0 && GraphText != "un", "the files are listed");
             Assert.Equal(expectedRows, Grid.RowCount);
         }
@@ -103,8 +103,8 @@ namespace PNGmicro.Tests
         /// <summary>Starts a batch with the start button and waits for its summary.</summary>
         public void Optimize()
         {
-            Raise("OnMenuButtonClick", "secondaryImageButton");
-            WaitFor(() => !Get<VXNImageButton>("secondaryImageButton").ToggleSecondaryImage, "the batch ends", 120000);
+            Raise("OnStartButtonClick", "startButton");
+            WaitFor(() => !Get<VXNImageButton>("startButton").ToggleSecondaryImage, "the batch ends", 120000);
             WaitFor(() => StatusText.StartsWith("fk") || GraphText == "25090", "the summary is shown");
         }
 

@@ -125,9 +125,9 @@ namespace PNGmicro.Tests
                 string[] sources = Enumerable.Range(0, 12).Select(i => files.Photo("p" + i + ".png", 256)).ToArray();
                 driver.Drop(12, files.Folder);
 
-                driver.Raise("OnMenuButtonClick", "secondaryImageButton");
+                driver.Raise("OnStartButtonClick", "startButton");
                 FormDriver.WaitFor(() => driver.Grid.Rows.Cast<DataGridViewRow>().Any(r => Status(r) != null && Status(r) != "25120"), "a file is being optimized");
-                driver.Raise("OnMenuButtonClick", "secondaryImageButton");
+                driver.Raise("OnStartButtonClick", "startButton");
                 driver.Optimize();
 
                 Assert.InRange(sources.Count(s => File.Exists(Output(s))), 0, 11);

@@ -19,7 +19,7 @@ namespace PNGmicro.Tests
                 files.Solid("b.png", 30, 30, Color.Lime);
                 files.Solid("c.png", 20, 40, Color.Blue);
                 driver.Drop(3, files.Folder);
-                var container = driver.Get<Control>("graphContainer");
+                var container = driver.Get<Control>("previewPanel");
                 var viewer = driver.Get<VXNImageViewer>("imageViewer");
                 var label = driver.Get<Control>("viewerLabel");
                 var up = driver.Get<VXNImageButton>("moveUpButton");
@@ -31,12 +31,12 @@ namespace PNGmicro.Tests
                 Assert.Equal(new Size(30, 30), viewer.Image.Size);
                 Assert.True(up.EnabledButton && down.EnabledButton);
 
-                driver.Raise("UpdateButtonStates", "moveDownButton");
+                driver.Raise("OnMoveDownClick", "moveDownButton");
                 FormDriver.WaitFor(() => label.Text == "c.png", "the next row's image");
                 Assert.False(down.EnabledButton);
-                driver.Raise("OnSelectionChanged", "moveUpButton");
+                driver.Raise("OnMoveUpClick", "moveUpButton");
                 FormDriver.WaitFor(() => label.Text == "b.png", "the previous row's image");
-                driver.Raise("OnSelectionChanged", "moveUpButton");
+                driver.Raise("OnMoveUpClick", "moveUpButton");
                 FormDriver.WaitFor(() => label.Text == "a.png", "the first row's image");
                 Assert.False(up.EnabledButton);
                 Assert.True(down.EnabledButton);
@@ -48,7 +48,7 @@ namespace PNGmicro.Tests
                 driver.Raise("OnZoomOutClick", "zoomOutButton");
                 Assert.True(RedPixels(viewer) < fitted);
 
-                driver.Raise("OnViewerPanelClick", "viewerPanel");
+                driver.Raise("OnViewerBarClick", "viewerBar");
                 FormDriver.WaitFor(() => !container.Visible, "the preview slides away");
             }
         }

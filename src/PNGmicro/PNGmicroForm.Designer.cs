@@ -40,10 +40,10 @@ namespace PNGmicro
 			this.contextMenuItems = new KryptonContextMenuItems();
 			this.toolMenuItems = new KryptonContextMenuItems();
 			this.fileMenuItem = new ToolStripMenuItem();
-			this.gridPanel = new KryptonPanel();
-			this.graphContainer = new KryptonPanel();
+			this.contentPanel = new KryptonPanel();
+			this.previewPanel = new KryptonPanel();
 			this.imageViewer = new VXNFramework.Controls.FormBasis.Viewer.ImageViewer.VXNImageViewer();
-			this.viewerPanel = new KryptonPanel();
+			this.viewerBar = new KryptonPanel();
 			this.moveDownButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.moveUpButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.viewerHost = new Panel();
@@ -52,7 +52,7 @@ namespace PNGmicro
 			this.zoomInButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.slideMenuPanel = new VXNFramework.Controls.FormBasis.Panel.VXNSlideMenuPanel();
 			this.mainPanel = new KryptonPanel();
-			this.summaryPanel = new KryptonPanel();
+			this.dropPanel = new KryptonPanel();
 			this.infoLabel = new KryptonLabel();
 			this.fileGrid = new KryptonDataGridView();
 			this.selectColumn = new DataGridViewCheckBoxColumn();
@@ -76,12 +76,12 @@ namespace PNGmicro
 			this.resultColumnData = new DataColumn();
 			this.pathColumnData = new DataColumn();
 			this.toolPanel = new KryptonPanel();
-			this.cancelButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
+			this.addButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.graphPanel = new Panel();
-			this.graphLabel = new KryptonLabel();
-			this.saveButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
+			this.messageLabel = new KryptonLabel();
+			this.clearButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.menuButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
-			this.secondaryImageButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
+			this.startButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.pieGraph = new VXBPieGraph();
 			this.toolTip = new ToolTip(this.components);
 			this.unusedImageColumn1 = new DataGridViewImageColumn();
@@ -91,16 +91,16 @@ namespace PNGmicro
 			this.unusedImageColumn5 = new DataGridViewImageColumn();
 			this.openFileDialog = new OpenFileDialog();
 			this.statusStrip.SuspendLayout();
-			((ISupportInitialize)this.gridPanel).BeginInit();
-			this.gridPanel.SuspendLayout();
-			((ISupportInitialize)this.graphContainer).BeginInit();
-			this.graphContainer.SuspendLayout();
-			((ISupportInitialize)this.viewerPanel).BeginInit();
-			this.viewerPanel.SuspendLayout();
+			((ISupportInitialize)this.contentPanel).BeginInit();
+			this.contentPanel.SuspendLayout();
+			((ISupportInitialize)this.previewPanel).BeginInit();
+			this.previewPanel.SuspendLayout();
+			((ISupportInitialize)this.viewerBar).BeginInit();
+			this.viewerBar.SuspendLayout();
 			((ISupportInitialize)this.mainPanel).BeginInit();
 			this.mainPanel.SuspendLayout();
-			((ISupportInitialize)this.summaryPanel).BeginInit();
-			this.summaryPanel.SuspendLayout();
+			((ISupportInitialize)this.dropPanel).BeginInit();
+			this.dropPanel.SuspendLayout();
 			((ISupportInitialize)this.fileGrid).BeginInit();
 			((ISupportInitialize)this.resultDataSet).BeginInit();
 			((ISupportInitialize)this.fileTable).BeginInit();
@@ -336,20 +336,20 @@ namespace PNGmicro
 			this.fileMenuItem.Name = ResourceLoader.LookupString(26391);
 			resources.ApplyResources(this.fileMenuItem, ResourceLoader.LookupString(26391));
 			// 
-			// gridPanel
+			// contentPanel
 			// 
-			this.gridPanel.Controls.Add(this.graphContainer);
-			this.gridPanel.Controls.Add(this.slideMenuPanel);
-			this.gridPanel.Controls.Add(this.mainPanel);
-			resources.ApplyResources(this.gridPanel, ResourceLoader.LookupString(24815));
-			this.gridPanel.Name = ResourceLoader.LookupString(24815);
+			this.contentPanel.Controls.Add(this.previewPanel);
+			this.contentPanel.Controls.Add(this.slideMenuPanel);
+			this.contentPanel.Controls.Add(this.mainPanel);
+			resources.ApplyResources(this.contentPanel, ResourceLoader.LookupString(24815));
+			this.contentPanel.Name = ResourceLoader.LookupString(24815);
 			// 
-			// graphContainer
+			// previewPanel
 			// 
-			this.graphContainer.Controls.Add(this.imageViewer);
-			this.graphContainer.Controls.Add(this.viewerPanel);
-			resources.ApplyResources(this.graphContainer, ResourceLoader.LookupString(24819));
-			this.graphContainer.Name = ResourceLoader.LookupString(24819);
+			this.previewPanel.Controls.Add(this.imageViewer);
+			this.previewPanel.Controls.Add(this.viewerBar);
+			resources.ApplyResources(this.previewPanel, ResourceLoader.LookupString(24819));
+			this.previewPanel.Name = ResourceLoader.LookupString(24819);
 			// 
 			// imageViewer
 			// 
@@ -365,18 +365,18 @@ namespace PNGmicro
 			this.imageViewer.SizeMode = (PictureBoxSizeMode)EmbeddedData.GetInt32(15);
 			this.imageViewer.VisibleContextMenu = EmbeddedData.GetInt32(4) != 0;
 			// 
-			// viewerPanel
+			// viewerBar
 			// 
-			this.viewerPanel.Controls.Add(this.moveDownButton);
-			this.viewerPanel.Controls.Add(this.moveUpButton);
-			this.viewerPanel.Controls.Add(this.viewerHost);
-			this.viewerPanel.Controls.Add(this.viewerLabel);
-			this.viewerPanel.Controls.Add(this.zoomOutButton);
-			this.viewerPanel.Controls.Add(this.zoomInButton);
-			resources.ApplyResources(this.viewerPanel, ResourceLoader.LookupString(26458));
-			this.viewerPanel.Name = ResourceLoader.LookupString(26458);
-			this.viewerPanel.Click += new System.EventHandler(this.OnViewerPanelClick);
-			this.viewerPanel.MouseMove += new MouseEventHandler(this.OnViewerPanelMouseMove);
+			this.viewerBar.Controls.Add(this.moveDownButton);
+			this.viewerBar.Controls.Add(this.moveUpButton);
+			this.viewerBar.Controls.Add(this.viewerHost);
+			this.viewerBar.Controls.Add(this.viewerLabel);
+			this.viewerBar.Controls.Add(this.zoomOutButton);
+			this.viewerBar.Controls.Add(this.zoomInButton);
+			resources.ApplyResources(this.viewerBar, ResourceLoader.LookupString(26458));
+			this.viewerBar.Name = ResourceLoader.LookupString(26458);
+			this.viewerBar.Click += new System.EventHandler(this.OnViewerBarClick);
+			this.viewerBar.MouseMove += new MouseEventHandler(this.OnViewerBarMouseMove);
 			// 
 			// moveDownButton
 			// 
@@ -391,7 +391,7 @@ namespace PNGmicro
 			this.moveDownButton.MouseOverStateImage2ND = PNGmicro.Properties.Resources.gd();
 			this.moveDownButton.Name = ResourceLoader.LookupString(26411);
 			this.moveDownButton.ToggleSecondaryImage = EmbeddedData.GetInt32(3) != 0;
-			this.moveDownButton.Click += new System.EventHandler(this.UpdateButtonStates);
+			this.moveDownButton.Click += new System.EventHandler(this.OnMoveDownClick);
 			// 
 			// moveUpButton
 			// 
@@ -406,7 +406,7 @@ namespace PNGmicro
 			this.moveUpButton.MouseOverStateImage2ND = PNGmicro.Properties.Resources.gq();
 			this.moveUpButton.Name = ResourceLoader.LookupString(25941);
 			this.moveUpButton.ToggleSecondaryImage = EmbeddedData.GetInt32(3) != 0;
-			this.moveUpButton.Click += new System.EventHandler(this.OnSelectionChanged);
+			this.moveUpButton.Click += new System.EventHandler(this.OnMoveUpClick);
 			// 
 			// viewerHost
 			// 
@@ -470,21 +470,21 @@ namespace PNGmicro
 			// 
 			// mainPanel
 			// 
-			this.mainPanel.Controls.Add(this.summaryPanel);
+			this.mainPanel.Controls.Add(this.dropPanel);
 			this.mainPanel.Controls.Add(this.fileGrid);
 			this.mainPanel.Controls.Add(this.toolPanel);
 			resources.ApplyResources(this.mainPanel, ResourceLoader.LookupString(25029));
 			this.mainPanel.Name = ResourceLoader.LookupString(25029);
 			// 
-			// summaryPanel
+			// dropPanel
 			// 
-			this.summaryPanel.AllowDrop = EmbeddedData.GetInt32(3) != 0;
-			this.summaryPanel.Controls.Add(this.infoLabel);
-			resources.ApplyResources(this.summaryPanel, ResourceLoader.LookupString(24840));
-			this.summaryPanel.Name = ResourceLoader.LookupString(24840);
-			this.summaryPanel.StateCommon.Color1 = Color.FromArgb(EmbeddedData.GetInt32(54), EmbeddedData.GetInt32(54), EmbeddedData.GetInt32(75));
-			this.summaryPanel.DragDrop += new DragEventHandler(this.OnSummaryPanelDragDrop);
-			this.summaryPanel.DragEnter += new DragEventHandler(this.OnSummaryPanelDragEnter);
+			this.dropPanel.AllowDrop = EmbeddedData.GetInt32(3) != 0;
+			this.dropPanel.Controls.Add(this.infoLabel);
+			resources.ApplyResources(this.dropPanel, ResourceLoader.LookupString(24840));
+			this.dropPanel.Name = ResourceLoader.LookupString(24840);
+			this.dropPanel.StateCommon.Color1 = Color.FromArgb(EmbeddedData.GetInt32(54), EmbeddedData.GetInt32(54), EmbeddedData.GetInt32(75));
+			this.dropPanel.DragDrop += new DragEventHandler(this.OnDropPanelDragDrop);
+			this.dropPanel.DragEnter += new DragEventHandler(this.OnDropPanelDragEnter);
 			// 
 			// infoLabel
 			// 
@@ -548,8 +548,8 @@ namespace PNGmicro
 			this.fileGrid.StateCommon.HeaderColumn.Content.Color1 = Color.White;
 			this.fileGrid.StateCommon.HeaderColumn.Content.Font = new Font(ResourceLoader.LookupString(28119), EmbeddedData.GetSingle(1), (FontStyle)EmbeddedData.GetInt32(4), (GraphicsUnit)EmbeddedData.GetInt32(0), (byte)EmbeddedData.GetInt32(4));
 			this.fileGrid.CellDoubleClick += new DataGridViewCellEventHandler(this.OnFileGridCellDoubleClick);
-			this.fileGrid.DragDrop += new DragEventHandler(this.OnFormDragDrop);
-			this.fileGrid.DragEnter += new DragEventHandler(this.OnDragOver);
+			this.fileGrid.DragDrop += new DragEventHandler(this.OnFileGridDragDrop);
+			this.fileGrid.DragEnter += new DragEventHandler(this.OnFileGridDragEnter);
 			// 
 			// selectColumn
 			// 
@@ -699,12 +699,12 @@ namespace PNGmicro
 			// 
 			// toolPanel
 			// 
-			this.toolPanel.Controls.Add(this.cancelButton);
+			this.toolPanel.Controls.Add(this.addButton);
 			this.toolPanel.Controls.Add(this.graphPanel);
-			this.toolPanel.Controls.Add(this.graphLabel);
-			this.toolPanel.Controls.Add(this.saveButton);
+			this.toolPanel.Controls.Add(this.messageLabel);
+			this.toolPanel.Controls.Add(this.clearButton);
 			this.toolPanel.Controls.Add(this.menuButton);
-			this.toolPanel.Controls.Add(this.secondaryImageButton);
+			this.toolPanel.Controls.Add(this.startButton);
 			this.toolPanel.Controls.Add(this.pieGraph);
 			resources.ApplyResources(this.toolPanel, ResourceLoader.LookupString(26594));
 			this.toolPanel.Name = ResourceLoader.LookupString(26594);
@@ -712,20 +712,20 @@ namespace PNGmicro
 			this.toolPanel.MouseHover += new System.EventHandler(this.OnToolPanelMouseHover);
 			this.toolPanel.MouseMove += new MouseEventHandler(this.OnMouseDragMove);
 			// 
-			// cancelButton
+			// addButton
 			// 
-			this.cancelButton.BackColor = Color.Transparent;
-			this.cancelButton.EnableAutoGrayScale = EmbeddedData.GetInt32(4) != 0;
-			resources.ApplyResources(this.cancelButton, ResourceLoader.LookupString(26613));
-			this.cancelButton.MouseDownStateImage = PNGmicro.Properties.Resources.gm();
-			this.cancelButton.MouseDownStateImage2ND = (Image)resources.GetObject(ResourceLoader.LookupString(26616));
-			this.cancelButton.MouseNormalStateImage = PNGmicro.Properties.Resources.gn();
-			this.cancelButton.MouseNormalStateImage2ND = (Image)resources.GetObject(ResourceLoader.LookupString(26586));
-			this.cancelButton.MouseOverStateImage = PNGmicro.Properties.Resources.go();
-			this.cancelButton.MouseOverStateImage2ND = (Image)resources.GetObject(ResourceLoader.LookupString(26502));
-			this.cancelButton.Name = ResourceLoader.LookupString(26613);
-			this.toolTip.SetToolTip(this.cancelButton, resources.GetString(ResourceLoader.LookupString(26464)));
-			this.cancelButton.Click += new System.EventHandler(this.OnAddFilesClicked);
+			this.addButton.BackColor = Color.Transparent;
+			this.addButton.EnableAutoGrayScale = EmbeddedData.GetInt32(4) != 0;
+			resources.ApplyResources(this.addButton, ResourceLoader.LookupString(26613));
+			this.addButton.MouseDownStateImage = PNGmicro.Properties.Resources.gm();
+			this.addButton.MouseDownStateImage2ND = (Image)resources.GetObject(ResourceLoader.LookupString(26616));
+			this.addButton.MouseNormalStateImage = PNGmicro.Properties.Resources.gn();
+			this.addButton.MouseNormalStateImage2ND = (Image)resources.GetObject(ResourceLoader.LookupString(26586));
+			this.addButton.MouseOverStateImage = PNGmicro.Properties.Resources.go();
+			this.addButton.MouseOverStateImage2ND = (Image)resources.GetObject(ResourceLoader.LookupString(26502));
+			this.addButton.Name = ResourceLoader.LookupString(26613);
+			this.toolTip.SetToolTip(this.addButton, resources.GetString(ResourceLoader.LookupString(26464)));
+			this.addButton.Click += new System.EventHandler(this.OnAddFilesClicked);
 			// 
 			// graphPanel
 			// 
@@ -733,29 +733,29 @@ namespace PNGmicro
 			resources.ApplyResources(this.graphPanel, ResourceLoader.LookupString(26483));
 			this.graphPanel.Name = ResourceLoader.LookupString(26483);
 			// 
-			// graphLabel
+			// messageLabel
 			// 
-			resources.ApplyResources(this.graphLabel, ResourceLoader.LookupString(26490));
-			this.graphLabel.Name = ResourceLoader.LookupString(26490);
-			this.graphLabel.StateCommon.ShortText.Color1 = Color.FromArgb(EmbeddedData.GetInt32(71), EmbeddedData.GetInt32(71), EmbeddedData.GetInt32(71));
-			this.graphLabel.StateCommon.ShortText.Font = new Font(ResourceLoader.LookupString(28255), EmbeddedData.GetSingle(8), (FontStyle)EmbeddedData.GetInt32(4), (GraphicsUnit)EmbeddedData.GetInt32(0), (byte)EmbeddedData.GetInt32(4));
-			this.graphLabel.Values.Text = resources.GetString(ResourceLoader.LookupString(26444));
-			this.graphLabel.MouseMove += new MouseEventHandler(this.OnGraphLabelMouseMove);
+			resources.ApplyResources(this.messageLabel, ResourceLoader.LookupString(26490));
+			this.messageLabel.Name = ResourceLoader.LookupString(26490);
+			this.messageLabel.StateCommon.ShortText.Color1 = Color.FromArgb(EmbeddedData.GetInt32(71), EmbeddedData.GetInt32(71), EmbeddedData.GetInt32(71));
+			this.messageLabel.StateCommon.ShortText.Font = new Font(ResourceLoader.LookupString(28255), EmbeddedData.GetSingle(8), (FontStyle)EmbeddedData.GetInt32(4), (GraphicsUnit)EmbeddedData.GetInt32(0), (byte)EmbeddedData.GetInt32(4));
+			this.messageLabel.Values.Text = resources.GetString(ResourceLoader.LookupString(26444));
+			this.messageLabel.MouseMove += new MouseEventHandler(this.OnMessageLabelMouseMove);
 			// 
-			// saveButton
+			// clearButton
 			// 
-			this.saveButton.BackColor = Color.Transparent;
-			this.saveButton.EnableAutoGrayScale = EmbeddedData.GetInt32(4) != 0;
-			resources.ApplyResources(this.saveButton, ResourceLoader.LookupString(26053));
-			this.saveButton.MouseDownStateImage = PNGmicro.Properties.Resources.gv();
-			this.saveButton.MouseDownStateImage2ND = (Image)resources.GetObject(ResourceLoader.LookupString(26062));
-			this.saveButton.MouseNormalStateImage = PNGmicro.Properties.Resources.gw();
-			this.saveButton.MouseNormalStateImage2ND = (Image)resources.GetObject(ResourceLoader.LookupString(26030));
-			this.saveButton.MouseOverStateImage = PNGmicro.Properties.Resources.gx();
-			this.saveButton.MouseOverStateImage2ND = (Image)resources.GetObject(ResourceLoader.LookupString(25992));
-			this.saveButton.Name = ResourceLoader.LookupString(26053);
-			this.toolTip.SetToolTip(this.saveButton, resources.GetString(ResourceLoader.LookupString(25960)));
-			this.saveButton.Click += new System.EventHandler(this.ResetResultsView);
+			this.clearButton.BackColor = Color.Transparent;
+			this.clearButton.EnableAutoGrayScale = EmbeddedData.GetInt32(4) != 0;
+			resources.ApplyResources(this.clearButton, ResourceLoader.LookupString(26053));
+			this.clearButton.MouseDownStateImage = PNGmicro.Properties.Resources.gv();
+			this.clearButton.MouseDownStateImage2ND = (Image)resources.GetObject(ResourceLoader.LookupString(26062));
+			this.clearButton.MouseNormalStateImage = PNGmicro.Properties.Resources.gw();
+			this.clearButton.MouseNormalStateImage2ND = (Image)resources.GetObject(ResourceLoader.LookupString(26030));
+			this.clearButton.MouseOverStateImage = PNGmicro.Properties.Resources.gx();
+			this.clearButton.MouseOverStateImage2ND = (Image)resources.GetObject(ResourceLoader.LookupString(25992));
+			this.clearButton.Name = ResourceLoader.LookupString(26053);
+			this.toolTip.SetToolTip(this.clearButton, resources.GetString(ResourceLoader.LookupString(25960)));
+			this.clearButton.Click += new System.EventHandler(this.ResetResultsView);
 			// 
 			// menuButton
 			// 
@@ -771,20 +771,20 @@ namespace PNGmicro
 			this.menuButton.Name = ResourceLoader.LookupString(25977);
 			this.menuButton.Click += new System.EventHandler(this.ToggleMenu);
 			// 
-			// secondaryImageButton
+			// startButton
 			// 
-			this.secondaryImageButton.BackColor = Color.Transparent;
-			this.secondaryImageButton.EnableAutoGrayScale = EmbeddedData.GetInt32(4) != 0;
-			resources.ApplyResources(this.secondaryImageButton, ResourceLoader.LookupString(25921));
-			this.secondaryImageButton.MouseDownStateImage = PNGmicro.Properties.Resources.gi();
-			this.secondaryImageButton.MouseDownStateImage2ND = PNGmicro.Properties.Resources.uo();
-			this.secondaryImageButton.MouseNormalStateImage = PNGmicro.Properties.Resources.gj();
-			this.secondaryImageButton.MouseNormalStateImage2ND = PNGmicro.Properties.Resources.fz();
-			this.secondaryImageButton.MouseOverStateImage = PNGmicro.Properties.Resources.gk();
-			this.secondaryImageButton.MouseOverStateImage2ND = PNGmicro.Properties.Resources.ga();
-			this.secondaryImageButton.Name = ResourceLoader.LookupString(25921);
-			this.toolTip.SetToolTip(this.secondaryImageButton, resources.GetString(ResourceLoader.LookupString(24871)));
-			this.secondaryImageButton.Click += new System.EventHandler(this.OnMenuButtonClick);
+			this.startButton.BackColor = Color.Transparent;
+			this.startButton.EnableAutoGrayScale = EmbeddedData.GetInt32(4) != 0;
+			resources.ApplyResources(this.startButton, ResourceLoader.LookupString(25921));
+			this.startButton.MouseDownStateImage = PNGmicro.Properties.Resources.gi();
+			this.startButton.MouseDownStateImage2ND = PNGmicro.Properties.Resources.uo();
+			this.startButton.MouseNormalStateImage = PNGmicro.Properties.Resources.gj();
+			this.startButton.MouseNormalStateImage2ND = PNGmicro.Properties.Resources.fz();
+			this.startButton.MouseOverStateImage = PNGmicro.Properties.Resources.gk();
+			this.startButton.MouseOverStateImage2ND = PNGmicro.Properties.Resources.ga();
+			this.startButton.Name = ResourceLoader.LookupString(25921);
+			this.toolTip.SetToolTip(this.startButton, resources.GetString(ResourceLoader.LookupString(24871)));
+			this.startButton.Click += new System.EventHandler(this.OnStartButtonClick);
 			// 
 			// pieGraph
 			// 
@@ -865,7 +865,7 @@ namespace PNGmicro
 			this.AutoScaleMode = (AutoScaleMode)EmbeddedData.GetInt32(4);
 			this.BackColor = SystemColors.Control;
 			resources.ApplyResources(this, ResourceLoader.LookupString(28422));
-			this.Controls.Add(this.gridPanel);
+			this.Controls.Add(this.contentPanel);
 			this.Controls.Add(this.statusStrip);
 			this.Cursor = Cursors.Default;
 			this.DoubleBuffered = EmbeddedData.GetInt32(3) != 0;
@@ -884,18 +884,18 @@ namespace PNGmicro
 			this.Resize += new System.EventHandler(this.OnFormResize);
 			this.statusStrip.ResumeLayout(EmbeddedData.GetInt32(4) != 0);
 			this.statusStrip.PerformLayout();
-			((ISupportInitialize)this.gridPanel).EndInit();
-			this.gridPanel.ResumeLayout(EmbeddedData.GetInt32(4) != 0);
-			((ISupportInitialize)this.graphContainer).EndInit();
-			this.graphContainer.ResumeLayout(EmbeddedData.GetInt32(4) != 0);
-			((ISupportInitialize)this.viewerPanel).EndInit();
-			this.viewerPanel.ResumeLayout(EmbeddedData.GetInt32(4) != 0);
-			this.viewerPanel.PerformLayout();
+			((ISupportInitialize)this.contentPanel).EndInit();
+			this.contentPanel.ResumeLayout(EmbeddedData.GetInt32(4) != 0);
+			((ISupportInitialize)this.previewPanel).EndInit();
+			this.previewPanel.ResumeLayout(EmbeddedData.GetInt32(4) != 0);
+			((ISupportInitialize)this.viewerBar).EndInit();
+			this.viewerBar.ResumeLayout(EmbeddedData.GetInt32(4) != 0);
+			this.viewerBar.PerformLayout();
 			((ISupportInitialize)this.mainPanel).EndInit();
 			this.mainPanel.ResumeLayout(EmbeddedData.GetInt32(4) != 0);
-			((ISupportInitialize)this.summaryPanel).EndInit();
-			this.summaryPanel.ResumeLayout(EmbeddedData.GetInt32(4) != 0);
-			this.summaryPanel.PerformLayout();
+			((ISupportInitialize)this.dropPanel).EndInit();
+			this.dropPanel.ResumeLayout(EmbeddedData.GetInt32(4) != 0);
+			this.dropPanel.PerformLayout();
 			((ISupportInitialize)this.fileGrid).EndInit();
 			((ISupportInitialize)this.resultDataSet).EndInit();
 			((ISupportInitialize)this.fileTable).EndInit();

@@ -64,7 +64,7 @@ namespace PNGmicro
                     AntelopeResult result;
                     if (isLoaded)
                     {
-                        VXNAsync.Invoker(this, new Action(rowContext.ShowFinalSize));
+                        VXNAsync.Invoker(this, new Action(rowContext.ShowLossyStep));
 
                         result = VXNAntelopeService.ConvertPNG(BeforeFile,
                                                               converterOptions.Primary(),
@@ -77,7 +77,7 @@ namespace PNGmicro
                         // conversion result goes straight to the switch.
                         if (result.Status == ProcessStatus.SUCCSESS)
                         {
-                            VXNAsync.Invoker(this, new Action(rowContext.ShowSkippedSize));
+                            VXNAsync.Invoker(this, new Action(rowContext.ShowLosslessStep));
 
                             result = VXNAntelopeService.OptimizePNG(BeforeFile, optimizationLevel,
                                                                     isCancelled,
@@ -87,7 +87,7 @@ namespace PNGmicro
                     }
                     else
                     {
-                        VXNAsync.Invoker(this, new Action(rowContext.ShowMessage));
+                        VXNAsync.Invoker(this, new Action(rowContext.ShowLosslessOnlyStep));
 
                         result = VXNAntelopeService.OptimizePNG(BeforeFile, optimizationLevel,
                                                                 isCancelled,
@@ -183,12 +183,12 @@ namespace PNGmicro
             VXNAsync.Invoker(this, new Action(setter.SetStatusText));
         }
 
-        private void ShowError(string title)
+        private void ShowMessage(string text)
         {
-            ErrorMessage message = new ErrorMessage();
+            MessageSetter message = new MessageSetter();
             message.Owner = this;
-            message.Title = title;
-            VXNAsync.Invoker(this, new Action(message.SetTitle));
+            message.Text = text;
+            VXNAsync.Invoker(this, new Action(message.SetText));
         }
 
         private void AddPaths(string[] paths)
@@ -198,15 +198,15 @@ namespace PNGmicro
 
             // The handler is detached first so that repeated calls never attach it twice. Removing
             // a handler that is not attached does nothing.
-            fileTable.RowChanged -= new DataRowChangeEventHandler(OnResultRowChanged);
-            summaryPanel.Visible = false;
+            fileTable.RowChanged -= new DataRowChangeEventHandler(OnFileTableRowChanged);
+            dropPanel.Visible = false;
 
             processor.Files = paths;
 
-            // Row change events reach OnResultRowChanged only while ShowThumbNail is on.
+            // Row change events reach OnFileTableRowChanged only while ShowThumbNail is on.
             if (Config.Instance.ShowThumbNail)
             {
-                fileTable.RowChanged += new DataRowChangeEventHandler(OnResultRowChanged);
+                fileTable.RowChanged += new DataRowChangeEventHandler(OnFileTableRowChanged);
             }
 
             VXNAsync.AsyncExecuter(new Action(processor.ProcessFiles));
@@ -288,7 +288,7 @@ namespace PNGmicro
             VXNConfigManagerLegacy.SaveBIN(Config.Instance);
         }
 
-        private void ArrangePreviewPanel(int index, Action invoker)
+        private void SlidePreviewPanel(int index, Action invoker)
         {
             CallbackContext context = new CallbackContext();
             context.Callback = invoker;
@@ -300,12 +300,12 @@ namespace PNGmicro
             {
                 PanelLayout layout = new PanelLayout();
                 layout.Context = context;
-                layout.Count = gridPanel.Width + 1;
+                layout.Count = contentPanel.Width + 1;
 
                 this.SuspendLayout();
-                graphContainer.Anchor = AnchorStyles.None;
-                graphContainer.Location = new Point(0, 0);
-                graphContainer.Size = gridPanel.Size;
+                previewPanel.Anchor = AnchorStyles.None;
+                previewPanel.Location = new Point(0, 0);
+                previewPanel.Size = contentPanel.Size;
                 this.ResumeLayout();
 
                 VXNAsync.AsyncExecuter(new Action(layout.Run));
@@ -314,20 +314,20 @@ namespace PNGmicro
             {
                 PanelPositions positions = new PanelPositions();
                 positions.Host = context;
-                positions.BaseOffset = gridPanel.Width;
+                positions.BaseOffset = contentPanel.Width;
 
                 // Other indexes start the container one grid width to the left, e.g. width 400
                 // gives x = −400.
-                graphContainer.Location = new Point(-positions.BaseOffset, 0);
-                graphContainer.Size = gridPanel.Size;
-                graphContainer.Visible = true;
-                graphContainer.BringToFront();
+                previewPanel.Location = new Point(-positions.BaseOffset, 0);
+                previewPanel.Size = contentPanel.Size;
+                previewPanel.Visible = true;
+                previewPanel.BringToFront();
 
                 VXNAsync.AsyncExecuter(new Action(positions.Run));
             }
         }
 
-        private void ProcessRow(int index)
+        private void ShowPreview(int index)
         {
             try
             {
@@ -351,11 +351,11 @@ namespace PNGmicro
         }
 
         /// <summary>
-        /// 選択行が変更された時
+        /// 前の行の画像を表示する時
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnSelectionChanged(object sender, EventArgs e)
+        private void OnMoveUpClick(object sender, EventArgs e)
         {
             // At least one row must be selected, because SelectedRows[0] throws otherwise.
             int index = this.fileGrid.SelectedRows[0].Index;      //選択行を取得
@@ -366,7 +366,7 @@ namespace PNGmicro
             if (previousIndex >= 0 && this.fileGrid.Rows.Count > 0)
             {
                 this.fileGrid.Rows[previousIndex].Selected = true;
-                ProcessRow(previousIndex);
+                ShowPreview(previousIndex);
             }
 
             #region "ボタンの調整"
@@ -381,7 +381,7 @@ namespace PNGmicro
             #endregion
         }
 
-        private void UpdateButtonStates(object sender, EventArgs e)
+        private void OnMoveDownClick(object sender, EventArgs e)
         {
 
             int index = this.fileGrid.SelectedRows[0].Index;//選択行を取得
@@ -392,7 +392,7 @@ namespace PNGmicro
             if (this.fileGrid.Rows.Count > nextIndex)
             {
                 this.fileGrid.Rows[nextIndex].Selected = true;
-                ProcessRow(nextIndex);
+                ShowPreview(nextIndex);
             }
 
             #region "ボタンの調整"
@@ -417,8 +417,8 @@ namespace PNGmicro
             }
 
             this.fileGrid.Rows[e.RowIndex].Selected = true;
-            ArrangePreviewPanel(1, null);
-            ProcessRow(e.RowIndex);
+            SlidePreviewPanel(1, null);
+            ShowPreview(e.RowIndex);
 
             this.moveUpButton.ToggleSecondaryImage = e.RowIndex <= 0;
             this.moveDownButton.ToggleSecondaryImage = this.fileGrid.Rows.Count <= e.RowIndex + 1;
@@ -429,9 +429,9 @@ namespace PNGmicro
         /// <summary>
         /// A click on the viewer's bar closes the preview.
         /// </summary>
-        private void OnViewerPanelClick(object sender, EventArgs e)
+        private void OnViewerBarClick(object sender, EventArgs e)
         {
-            ArrangePreviewPanel(0, null);
+            SlidePreviewPanel(0, null);
         }
 
         private void OnZoomInClick(object sender, EventArgs e)
@@ -444,12 +444,12 @@ namespace PNGmicro
             imageViewer.ZoomOut();
         }
 
-        private void OnViewerPanelMouseMove(object sender, MouseEventArgs e)
+        private void OnViewerBarMouseMove(object sender, MouseEventArgs e)
         {
             OnMouseDragMove(sender, e);
         }
 
-        private void OnGraphLabelMouseMove(object sender, MouseEventArgs e)
+        private void OnMessageLabelMouseMove(object sender, MouseEventArgs e)
         {
             OnMouseDragMove(sender, e);
         }

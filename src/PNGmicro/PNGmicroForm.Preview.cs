@@ -63,7 +63,7 @@ namespace PNGmicro
             /// </summary>
             private void ToggleVisibility()
             {
-                Context.Owner.graphContainer.Visible = EmbeddedData.GetInt32(4) != 0;
+                Context.Owner.previewPanel.Visible = EmbeddedData.GetInt32(4) != 0;
             }
 
             internal sealed class SlideInState
@@ -79,7 +79,7 @@ namespace PNGmicro
                 {
                     // X is the negated offset, so the panel moves left as Offset grows: Offset 40
                     // gives X -40.
-                    Host.Owner.graphContainer.Location = new Point(-Offset, EmbeddedData.GetInt32(4));
+                    Host.Owner.previewPanel.Location = new Point(-Offset, EmbeddedData.GetInt32(4));
                 }
             }
         }
@@ -133,7 +133,7 @@ namespace PNGmicro
             /// </summary>
             private void ApplyAnchor()
             {
-                Host.Owner.graphContainer.Anchor = (AnchorStyles)EmbeddedData.GetInt32(17);
+                Host.Owner.previewPanel.Anchor = (AnchorStyles)EmbeddedData.GetInt32(17);
             }
 
             internal sealed class SlideOutState
@@ -149,7 +149,7 @@ namespace PNGmicro
                 {
                     // Starts BaseOffset to the left and moves right: BaseOffset 200 with Offset
                     // 150 gives X -50.
-                    Host.Owner.graphContainer.Location = new Point(-Parent.BaseOffset + Offset, EmbeddedData.GetInt32(4));
+                    Host.Owner.previewPanel.Location = new Point(-Parent.BaseOffset + Offset, EmbeddedData.GetInt32(4));
                 }
             }
         }

@@ -190,7 +190,7 @@ namespace PNGmicro
                 // The pie is animated up to its own maximum, so it draws full in red.
                 Owner.pieGraph.AnimatePie(EmbeddedData.GetInt32(38), null);
                 Owner.ReportStatus("");
-                Owner.ShowError(ResourceLoader.LookupString(25090));
+                Owner.ShowMessage(ResourceLoader.LookupString(25090));
             }
 
             internal sealed class PieAnimationState
@@ -215,7 +215,7 @@ namespace PNGmicro
                 public void LogSummary()
                 {
                     Parent.Owner.ReportStatus(Parent.Owner.cancelText + ResourceLoader.LookupString(25105) + Ratio.ToString(ResourceLoader.LookupString(25107)) + ResourceLoader.LookupString(25105) + LabelText);
-                    Parent.Owner.ShowError(Parent.Owner.readyText + ResourceLoader.LookupString(25105) + PercentSaved.ToString(ResourceLoader.LookupString(25582)) + ResourceLoader.LookupString(25621));
+                    Parent.Owner.ShowMessage(Parent.Owner.readyText + ResourceLoader.LookupString(25105) + PercentSaved.ToString(ResourceLoader.LookupString(25582)) + ResourceLoader.LookupString(25621));
                 }
             }
         }
@@ -256,17 +256,17 @@ namespace PNGmicro
                 Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Style = Owner.errorStyle;
             }
 
-            public void ShowFinalSize()
+            public void ShowLossyStep()
             {
                 Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Value = Message.PROCESS_COMPLETE_TEXT + Message.PROCESS_SKIPED_TEXT_CONTINUING_REASON;
             }
 
-            public void ShowSkippedSize()
+            public void ShowLosslessStep()
             {
                 Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Value = Message.PROCESS_COMPLETE_TEXT + Message.PROCESS_SKIPED_TEXT_STOP_REASON;
             }
 
-            public void ShowMessage()
+            public void ShowLosslessOnlyStep()
             {
                 Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Value = Message.PROCESS_COMPLETE_TEXT;
             }
@@ -307,14 +307,14 @@ namespace PNGmicro
             }
         }
 
-        private sealed class ErrorMessage
+        private sealed class MessageSetter
         {
             public PNGmicroForm Owner;
-            public string Title;
+            public string Text;
 
-            public void SetTitle()
+            public void SetText()
             {
-                Owner.graphLabel.Text = Title;
+                Owner.messageLabel.Text = Text;
             }
         }
 
@@ -340,7 +340,7 @@ namespace PNGmicro
 
             private void StartLoadingAnimation()
             {
-                Owner.ShowError(Owner.emptyText);
+                Owner.ShowMessage(Owner.emptyText);
                 Owner.pieGraph.PieForeColor = Owner.primaryColor;
                 Owner.pieGraph.AlertColor = Owner.primaryColor;
                 Owner.pieGraph.LoadingAnimationStart();
@@ -365,24 +365,24 @@ namespace PNGmicro
                     FilePanel.ResumeLayout();
                     if (FilePanel.Rows.Count > 0)
                     {
-                        Parent.Owner.secondaryImageButton.EnabledButton = true;
-                        Parent.Owner.saveButton.EnabledButton = true;
+                        Parent.Owner.startButton.EnabledButton = true;
+                        Parent.Owner.clearButton.EnabledButton = true;
                         // Exactly one row picks the singular text, and any other count picks the
                         // plural one.
                         if (FilePanel.Rows.Count == 1)
                         {
-                            Parent.Owner.ShowError(FilePanel.RowCount + ResourceLoader.LookupString(25589));
+                            Parent.Owner.ShowMessage(FilePanel.RowCount + ResourceLoader.LookupString(25589));
                         }
                         else
                         {
-                            Parent.Owner.ShowError(FilePanel.RowCount + ResourceLoader.LookupString(25587));
+                            Parent.Owner.ShowMessage(FilePanel.RowCount + ResourceLoader.LookupString(25587));
                         }
                     }
                     else
                     {
                         // An empty result shows the summary panel instead of enabling the buttons.
-                        Parent.Owner.summaryPanel.Visible = true;
-                        Parent.Owner.ShowError(Parent.Owner.completeText);
+                        Parent.Owner.dropPanel.Visible = true;
+                        Parent.Owner.ShowMessage(Parent.Owner.completeText);
                     }
                     // The loading animation is stopped in every branch, including when no file was
                     // found.

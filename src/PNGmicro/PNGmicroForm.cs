@@ -128,7 +128,7 @@ namespace PNGmicro
         private KryptonContextMenuItems toolMenuItems;
         private ToolStripMenuItem fileMenuItem;
         private ToolStripStatusLabel progressStatusLabel;
-        private KryptonPanel gridPanel;
+        private KryptonPanel contentPanel;
         private DataTable fileTable;
         private DataColumn nameColumnData;
         private DataColumn originalSizeColumnData;
@@ -137,7 +137,7 @@ namespace PNGmicro
         private KryptonDataGridView fileGrid;
         private KryptonPanel toolPanel;
         private KryptonLabel infoLabel;
-        private KryptonPanel summaryPanel;
+        private KryptonPanel dropPanel;
         private KryptonPanel mainPanel;
         private VXNSlideMenuPanel slideMenuPanel;
         private VXNImageButton menuButton;
@@ -146,14 +146,14 @@ namespace PNGmicro
         private DataColumn resultColumnData;
         private DataColumn pathColumnData;
         private VXBPieGraph pieGraph;
-        private VXNImageButton secondaryImageButton;
-        private VXNImageButton saveButton;
+        private VXNImageButton startButton;
+        private VXNImageButton clearButton;
         private Panel graphPanel;
-        private KryptonLabel graphLabel;
+        private KryptonLabel messageLabel;
         private ToolTip toolTip;
-        private KryptonPanel graphContainer;
+        private KryptonPanel previewPanel;
         private VXNImageViewer imageViewer;
-        private KryptonPanel viewerPanel;
+        private KryptonPanel viewerBar;
         private VXNImageButton zoomInButton;
         private VXNImageButton zoomOutButton;
         private Panel viewerHost;
@@ -176,7 +176,7 @@ namespace PNGmicro
         private DataGridViewTextBoxColumn pathTextColumn;
         private VXNImageButton moveDownButton;
         private VXNImageButton moveUpButton;
-        private VXNImageButton cancelButton;
+        private VXNImageButton addButton;
         private OpenFileDialog openFileDialog;
 
         /// <summary>
@@ -210,15 +210,15 @@ namespace PNGmicro
             errorStyle.ForeColor = Color.WhiteSmoke;
 
             // Controls shown on demand.
-            secondaryImageButton.Visible = false;
-            saveButton.Visible = false;
+            startButton.Visible = false;
+            clearButton.Visible = false;
             graphPanel.Visible = false;
-            graphLabel.Visible = false;
-            cancelButton.Visible = false;
+            messageLabel.Visible = false;
+            addButton.Visible = false;
             pieGraph.Size = new Size(EmbeddedData.GetInt32(8), EmbeddedData.GetInt32(8));
             pieGraph.Location = new Point(EmbeddedData.GetInt32(11), 0);
-            secondaryImageButton.Location = new Point(EmbeddedData.GetInt32(28), EmbeddedData.GetInt32(29));
-            graphContainer.Visible = false;
+            startButton.Location = new Point(EmbeddedData.GetInt32(28), EmbeddedData.GetInt32(29));
+            previewPanel.Visible = false;
 
             // Side menu initialize.
             slideMenuPanel.SetMainPanel(this.mainPanel);
@@ -248,10 +248,10 @@ namespace PNGmicro
                 var lFont = new Font(sFont.Name, (float)(sFont.Size * (EmbeddedData.GetDouble(1) / dpiRate)));
                 statusLabel.Font = lFont;
 
-                sFont = graphLabel.StateCommon.ShortText.Font;
+                sFont = messageLabel.StateCommon.ShortText.Font;
                 lFont = new Font(sFont.Name, (float)(sFont.Size * (EmbeddedData.GetDouble(1) / dpiRate)));
-                graphLabel.StateCommon.ShortText.Font = lFont;
-                // viewerLabel gets the same Font instance as graphLabel, so both labels keep the
+                messageLabel.StateCommon.ShortText.Font = lFont;
+                // viewerLabel gets the same Font instance as messageLabel, so both labels keep the
                 // same size.
                 viewerLabel.StateCommon.ShortText.Font = lFont;
             }
@@ -396,8 +396,8 @@ namespace PNGmicro
         private void ApplyDisplaySettings(object sender, EventArgs e)
         {
             // Both buttons start disabled whenever the settings are applied.
-            secondaryImageButton.EnabledButton = false;
-            saveButton.EnabledButton = false;
+            startButton.EnabledButton = false;
+            clearButton.EnabledButton = false;
             LoadConfig();
             menuPanel = new MenuPanel();
             // The saved rectangle is restored only if it lies entirely within the primary screen;
@@ -450,7 +450,7 @@ namespace PNGmicro
         /// </summary>
         /// <param name="sender">Button object.</param>
         /// <param name="e">Event arguments.</param>
-        private void OnMenuButtonClick(object sender, EventArgs e)
+        private void OnStartButtonClick(object sender, EventArgs e)
         {
             // With an empty list, clicks neither start nor stop processing.
             if (fileGrid.RowCount == 0)
@@ -459,7 +459,7 @@ namespace PNGmicro
             }
 
             // Stop the running process.
-            if (secondaryImageButton.ToggleSecondaryImage)
+            if (startButton.ToggleSecondaryImage)
             {
                 isProcessing = true;
                 // The processor is null until a run has created it.
@@ -480,18 +480,18 @@ namespace PNGmicro
                 // hidden; the return keeps it from being started twice.
                 slideMenuPanel.HideMenu2(delegate
                 {
-                    _StatusBarProgress();
+                    StartBatch();
                 });
                 return;
             }
-            _StatusBarProgress();
+            StartBatch();
         }
 
         /// <summary>
         /// Start a batch: the start button turns to its stop image and the checked rows are
         /// queued off the UI thread.
         /// </summary>
-        private void _StatusBarProgress()
+        private void StartBatch()
         {
             // The Choose folder is asked for once, before any job is queued.
             if (Config.Instance.SaveTo == Config.SaveToType.Choose && !Config.Instance.OverwriteFiles)
@@ -507,7 +507,7 @@ namespace PNGmicro
             }
 
             isProcessing = false;
-            secondaryImageButton.ToggleSecondaryImage = true;
+            startButton.ToggleSecondaryImage = true;
             RowQueueWorker worker = new RowQueueWorker();
             worker.Owner = this;
             VXNAsync.AsyncExecuter(worker.RunBatch);
@@ -551,7 +551,7 @@ namespace PNGmicro
             SetTaskProgressState(TaskbarProgressBarState.NoProgress);
             VXNAsync.Invoker(this, delegate
             {
-                secondaryImageButton.ToggleSecondaryImage = false;
+                startButton.ToggleSecondaryImage = false;
                 SizeStatistics statistics = new SizeStatistics();
                 statistics.Owner = this;
                 statistics.CalculateSizes();
@@ -563,7 +563,7 @@ namespace PNGmicro
         /// </summary>
         /// <param name="sender">PNGmicroform object</param>
         /// <param name="e">Event arguments</param>
-        private void OnFormDragDrop(object sender, DragEventArgs e)
+        private void OnFileGridDragDrop(object sender, DragEventArgs e)
         {
             // FileDrop data is a string array of the dropped paths; other kinds of dropped data
             // are ignored.
@@ -578,7 +578,7 @@ namespace PNGmicro
         /// </summary>
         /// <param name="sender">Table object.</param>
         /// <param name="e">Row change event arguments.</param>
-        private void OnResultRowChanged(object sender, DataRowChangeEventArgs e)
+        private void OnFileTableRowChanged(object sender, DataRowChangeEventArgs e)
         {
             // Process the row when it is added.
             if (e.Action == DataRowAction.Add)
@@ -587,7 +587,7 @@ namespace PNGmicro
                 // for it.
                 VXNAsync.AsyncExecuter(delegate
                 {
-                    _TableRowChanged(e);
+                    LoadThumbnail(e);
                 });
             }
         }
@@ -597,7 +597,7 @@ namespace PNGmicro
         /// </summary>
         /// <param name="sender">An object that invokes an event.</param>
         /// <param name="e">An object that contains event information.</param>
-        private void OnDragOver(object sender, DragEventArgs e)
+        private void OnFileGridDragEnter(object sender, DragEventArgs e)
         {
             // Accept the dragged data as a copy.
             e.Effect = DragDropEffects.Copy;
@@ -615,12 +615,12 @@ namespace PNGmicro
             fileTable.Rows.Clear();
             pendingFiles.Clear();
             isProcessing = true;
-            secondaryImageButton.EnabledButton = false;
-            saveButton.EnabledButton = false;
-            // The summary area is shown again with an empty pie chart and the loading text.
-            summaryPanel.Visible = true;
+            startButton.EnabledButton = false;
+            clearButton.EnabledButton = false;
+            // The drop panel is shown again with an empty pie chart and the loading text.
+            dropPanel.Visible = true;
             pieGraph.Reset();
-            ShowError(loadingText);
+            ShowMessage(loadingText);
             ReportStatus(PNGmicro.Properties.Message.fp());
         }
 
@@ -676,32 +676,32 @@ namespace PNGmicro
         /// </summary>
         private void OnFormShown(object sender, EventArgs e)
         {
-            secondaryImageButton.Visible = true;
-            saveButton.Visible = true;
-            cancelButton.Visible = true;
+            startButton.Visible = true;
+            clearButton.Visible = true;
+            addButton.Visible = true;
             graphPanel.Visible = true;
-            graphLabel.Visible = true;
-            ShowError(loadingText);
+            messageLabel.Visible = true;
+            ShowMessage(loadingText);
             ReportStatus(PNGmicro.Properties.Message.fp());
         }
 
         /// <summary>
-        /// Keep the preview the size of the grid panel while it is shown.
+        /// Keep the preview the size of the content panel while it is shown.
         /// </summary>
         private void OnFormResize(object sender, EventArgs e)
         {
-            if (graphContainer.Visible)
+            if (previewPanel.Visible)
             {
-                graphContainer.Size = gridPanel.Size;
+                previewPanel.Size = contentPanel.Size;
             }
         }
 
-        private void OnSummaryPanelDragDrop(object sender, DragEventArgs e)
+        private void OnDropPanelDragDrop(object sender, DragEventArgs e)
         {
             OnFileDropped(sender, e);
         }
 
-        private void OnSummaryPanelDragEnter(object sender, DragEventArgs e)
+        private void OnDropPanelDragEnter(object sender, DragEventArgs e)
         {
             OnDragEnter(sender, e);
         }
@@ -711,7 +711,7 @@ namespace PNGmicro
         /// cell.
         /// </summary>
         /// <param name="e">Row change event arguments of the added row.</param>
-        private void _TableRowChanged(DataRowChangeEventArgs e)
+        private void LoadThumbnail(DataRowChangeEventArgs e)
         {
             string path = (string)e.Row[pathColumnIndex];
             int height = fileGrid.RowTemplate.Height;
