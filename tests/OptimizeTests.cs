@@ -143,26 +143,26 @@ namespace PNGmicro.Tests
                 string source = Path.Combine("/data", "in", "pic.png");
                 Func<string> output = () => (string)driver.Call("OutputPathFor", source);
 
-                driver.Set("isDragging", true);
+                driver.Set("overwriteFiles", true);
                 driver.Set("saveType", Config.SaveToType.Desktop);
                 Assert.Equal(source, output());
 
-                driver.Set("isDragging", false);
+                driver.Set("overwriteFiles", false);
                 driver.Set("saveType", Config.SaveToType.SameLocation);
                 Assert.Equal(source, output());
 
                 driver.Set("isRenaming", true);
-                driver.Set("outputFolder", "min_");
+                driver.Set("renameText", "min_");
                 driver.Set("renameModelType", Config.RenameModelType.Prefix);
                 Assert.Equal(Path.Combine("/data", "in", "min_pic.png"), output());
 
-                driver.Set("outputFolder", "_min");
+                driver.Set("renameText", "_min");
                 driver.Set("renameModelType", Config.RenameModelType.Suffix);
                 driver.Set("saveType", Config.SaveToType.Desktop);
                 Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "pic_min.png"), output());
 
                 driver.Set("saveType", Config.SaveToType.Choose);
-                driver.Set("currentFolder", "/chosen");
+                driver.Set("chosenFolder", "/chosen");
                 Assert.Equal(Path.Combine("/chosen", "pic_min.png"), output());
             }
         }

@@ -11,63 +11,63 @@ namespace App
             ConfigBuilder.Parameters parameters = new ConfigBuilder.Parameters();
             switch (level)
             {
-                // Levels 0 through 5 keep Primary at 3 and vary only Secondary and Tertiary.
+                // Levels 0 through 5 keep Speed at 3 and vary only MinimumQuality and MaximumQuality.
                 case 0:
-                    parameters.Primary(3);
-                    parameters.Secondary(EmbeddedData.GetInt32(31));
-                    parameters.Tertiary(EmbeddedData.GetInt32(24));
+                    parameters.Speed(3);
+                    parameters.MinimumQuality(EmbeddedData.GetInt32(31));
+                    parameters.MaximumQuality(EmbeddedData.GetInt32(24));
                     break;
                 case 1:
-                    parameters.Primary(3);
-                    parameters.Secondary(EmbeddedData.GetInt32(32));
-                    parameters.Tertiary(EmbeddedData.GetInt32(5));
+                    parameters.Speed(3);
+                    parameters.MinimumQuality(EmbeddedData.GetInt32(32));
+                    parameters.MaximumQuality(EmbeddedData.GetInt32(5));
                     break;
                 case 2:
-                    parameters.Primary(3);
-                    parameters.Secondary(EmbeddedData.GetInt32(33));
-                    parameters.Tertiary(EmbeddedData.GetInt32(5));
+                    parameters.Speed(3);
+                    parameters.MinimumQuality(EmbeddedData.GetInt32(33));
+                    parameters.MaximumQuality(EmbeddedData.GetInt32(5));
                     break;
                 case 3:
-                    parameters.Primary(3);
-                    parameters.Secondary(EmbeddedData.GetInt32(34));
-                    parameters.Tertiary(EmbeddedData.GetInt32(5));
+                    parameters.Speed(3);
+                    parameters.MinimumQuality(EmbeddedData.GetInt32(34));
+                    parameters.MaximumQuality(EmbeddedData.GetInt32(5));
                     break;
                 case 4:
-                    parameters.Primary(3);
-                    parameters.Secondary(EmbeddedData.GetInt32(34));
-                    parameters.Tertiary(EmbeddedData.GetInt32(35));
+                    parameters.Speed(3);
+                    parameters.MinimumQuality(EmbeddedData.GetInt32(34));
+                    parameters.MaximumQuality(EmbeddedData.GetInt32(35));
                     break;
                 case 5:
-                    parameters.Primary(3);
-                    parameters.Secondary(EmbeddedData.GetInt32(24));
-                    parameters.Tertiary(EmbeddedData.GetInt32(36));
+                    parameters.Speed(3);
+                    parameters.MinimumQuality(EmbeddedData.GetInt32(24));
+                    parameters.MaximumQuality(EmbeddedData.GetInt32(36));
                     break;
                 case 6:
-                    // From level 6 Primary switches to an embedded value; level 10 uses a
+                    // From level 6 Speed switches to an embedded value; level 10 uses a
                     // different one again.
-                    parameters.Primary(EmbeddedData.GetInt32(15));
-                    parameters.Secondary(EmbeddedData.GetInt32(5));
-                    parameters.Tertiary(EmbeddedData.GetInt32(36));
+                    parameters.Speed(EmbeddedData.GetInt32(15));
+                    parameters.MinimumQuality(EmbeddedData.GetInt32(5));
+                    parameters.MaximumQuality(EmbeddedData.GetInt32(36));
                     break;
                 case 7:
-                    parameters.Primary(EmbeddedData.GetInt32(15));
-                    parameters.Secondary(EmbeddedData.GetInt32(35));
-                    parameters.Tertiary(EmbeddedData.GetInt32(37));
+                    parameters.Speed(EmbeddedData.GetInt32(15));
+                    parameters.MinimumQuality(EmbeddedData.GetInt32(35));
+                    parameters.MaximumQuality(EmbeddedData.GetInt32(37));
                     break;
                 case 8:
-                    parameters.Primary(EmbeddedData.GetInt32(15));
-                    parameters.Secondary(EmbeddedData.GetInt32(35));
-                    parameters.Tertiary(EmbeddedData.GetInt32(38));
+                    parameters.Speed(EmbeddedData.GetInt32(15));
+                    parameters.MinimumQuality(EmbeddedData.GetInt32(35));
+                    parameters.MaximumQuality(EmbeddedData.GetInt32(38));
                     break;
                 case 9:
-                    parameters.Primary(EmbeddedData.GetInt32(15));
-                    parameters.Secondary(EmbeddedData.GetInt32(36));
-                    parameters.Tertiary(EmbeddedData.GetInt32(38));
+                    parameters.Speed(EmbeddedData.GetInt32(15));
+                    parameters.MinimumQuality(EmbeddedData.GetInt32(36));
+                    parameters.MaximumQuality(EmbeddedData.GetInt32(38));
                     break;
                 case 10:
-                    parameters.Primary(EmbeddedData.GetInt32(6));
-                    parameters.Secondary(EmbeddedData.GetInt32(37));
-                    parameters.Tertiary(EmbeddedData.GetInt32(38));
+                    parameters.Speed(EmbeddedData.GetInt32(6));
+                    parameters.MinimumQuality(EmbeddedData.GetInt32(37));
+                    parameters.MaximumQuality(EmbeddedData.GetInt32(38));
                     break;
             }
             // A level outside 0–10 matches no case, so all three values stay 0, the int default.
@@ -84,38 +84,38 @@ namespace App
         /// </summary>
         public class Parameters
         {
-            private int _primary;
-            private int _secondary;
-            private int _tertiary;
+            private int _speed;
+            private int _minimumQuality;
+            private int _maximumQuality;
 
-            public int Primary()
+            public int Speed()
             {
-                return _primary;
+                return _speed;
             }
 
-            public void Primary(int value)
+            public void Speed(int value)
             {
-                _primary = value;
+                _speed = value;
             }
 
-            public int Secondary()
+            public int MinimumQuality()
             {
-                return _secondary;
+                return _minimumQuality;
             }
 
-            public void Secondary(int value)
+            public void MinimumQuality(int value)
             {
-                _secondary = value;
+                _minimumQuality = value;
             }
 
-            public int Tertiary()
+            public int MaximumQuality()
             {
-                return _tertiary;
+                return _maximumQuality;
             }
 
-            public void Tertiary(int value)
+            public void MaximumQuality(int value)
             {
-                _tertiary = value;
+                _maximumQuality = value;
             }
 
             public Parameters()

@@ -19,7 +19,7 @@ namespace PNGmicro
     {
 
         /// <summary>
-        /// Rows are marked done without touching the file while isProcessing is set, and marked as
+        /// Rows are marked done without touching the file while stopRequested is set, and marked as
         /// errors when the file is missing.
         /// </summary>
         private void ProcessFile(FileJob job)
@@ -27,9 +27,9 @@ namespace PNGmicro
             RowContext rowContext = new RowContext();
             rowContext.Owner = this;
             rowContext.RowIndex = job.Index;
-            string filepath = job.Name;
+            string filepath = job.SourcePath;
 
-            if (isProcessing)
+            if (stopRequested)
             {
                 VXNAsync.Invoker(this, new Action(rowContext.MarkDone));
                 return;
@@ -43,33 +43,33 @@ namespace PNGmicro
 
             // Each call gets two randomly named files in the app temp folder, and the finally
             // block deletes both on every exit path.
-            string BeforeFile = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), Path.GetRandomFileName());
-            string AfterFile = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), Path.GetRandomFileName());
+            string workFile = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), Path.GetRandomFileName());
+            string strippedFile = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), Path.GetRandomFileName());
             try
             {
                 try
                 {
                     FileSizeState sizes = new FileSizeState();
-                    sizes.RowMessage = rowContext;
+                    sizes.Context = rowContext;
                     sizes.NewSize = 0;
                     sizes.OriginalSize = new FileInfo(filepath).Length;
 
-                    // Metadata is stripped on the copy, never on the original. AfterFile is then
-                    // snapshotted before any converter runs, because EQUAL writes AfterFile back
-                    // out while SUCCSESS writes BeforeFile.
-                    File.Copy(filepath, BeforeFile, true);
-                    VXNAntelopeService.RemoveExifOrCCIWithExifTools(BeforeFile, false, isMenuOpen, false);
-                    File.Copy(BeforeFile, AfterFile, true);
+                    // Metadata is stripped on the copy, never on the original. strippedFile is then
+                    // snapshotted before any converter runs, because EQUAL writes strippedFile back
+                    // out while SUCCSESS writes workFile.
+                    File.Copy(filepath, workFile, true);
+                    VXNAntelopeService.RemoveExifOrCCIWithExifTools(workFile, false, removeColorProfile, false);
+                    File.Copy(workFile, strippedFile, true);
 
                     AntelopeResult result;
-                    if (isLoaded)
+                    if (lossyMode)
                     {
                         VXNAsync.Invoker(this, new Action(rowContext.ShowLossyStep));
 
-                        result = VXNAntelopeService.ConvertPNG(BeforeFile,
-                                                              converterOptions.Primary(),
-                                                              converterOptions.Secondary(),
-                                                              converterOptions.Tertiary(),
+                        result = VXNAntelopeService.ConvertPNG(workFile,
+                                                              converterOptions.Speed(),
+                                                              converterOptions.MinimumQuality(),
+                                                              converterOptions.MaximumQuality(),
                                                               true,
                                                               sizes.OriginalSize);
 
@@ -79,8 +79,8 @@ namespace PNGmicro
                         {
                             VXNAsync.Invoker(this, new Action(rowContext.ShowLosslessStep));
 
-                            result = VXNAntelopeService.OptimizePNG(BeforeFile, optimizationLevel,
-                                                                    isCancelled,
+                            result = VXNAntelopeService.OptimizePNG(workFile, optimizationLevel,
+                                                                    interlaced,
                                                                     true,
                                                                     sizes.OriginalSize);
                         }
@@ -89,8 +89,8 @@ namespace PNGmicro
                     {
                         VXNAsync.Invoker(this, new Action(rowContext.ShowLosslessOnlyStep));
 
-                        result = VXNAntelopeService.OptimizePNG(BeforeFile, optimizationLevel,
-                                                                isCancelled,
+                        result = VXNAntelopeService.OptimizePNG(workFile, optimizationLevel,
+                                                                interlaced,
                                                                 true,
                                                                 sizes.OriginalSize);
                     }
@@ -100,23 +100,23 @@ namespace PNGmicro
                         case ProcessStatus.SUCCSESS:
                             sizes.NewSize = result.AfterFileSize;
 
-                            fileGrid[resultColumnIndex, rowContext.RowIndex].Style = alternateCellStyle;
+                            fileGrid[resultColumnIndex, rowContext.RowIndex].Style = successCellStyle;
 
-                            File.Copy(BeforeFile, job.Description, true);
+                            File.Copy(workFile, job.OutputPath, true);
 
                             // Percent saved, e.g. 200000 → 150000 bytes gives (1 − 0.75) × 100 =
                             // 25.00. A file that grew gives a negative value. Float division means
                             // a zero original size throws no exception.
-                            float resultCalc = (1f - (float)sizes.NewSize / (float)sizes.OriginalSize) * 100f;
+                            float percentSaved = (1f - (float)sizes.NewSize / (float)sizes.OriginalSize) * 100f;
 
-                            fileGrid[resultColumnIndex, rowContext.RowIndex].Value = String.Concat(resultCalc.ToString("F2"), "％");
+                            fileGrid[resultColumnIndex, rowContext.RowIndex].Value = String.Concat(percentSaved.ToString("F2"), "％");
                             break;
 
                         case ProcessStatus.EQUAL:
                             sizes.NewSize = sizes.OriginalSize;
-                            File.Copy(AfterFile, job.Description, true);
+                            File.Copy(strippedFile, job.OutputPath, true);
 
-                            fileGrid[resultColumnIndex, rowContext.RowIndex].Style = errorCellStyle;
+                            fileGrid[resultColumnIndex, rowContext.RowIndex].Style = unchangedCellStyle;
                             fileGrid[resultColumnIndex, rowContext.RowIndex].Value = Properties.Message.PNGmicroMessage303;
                             break;
 
@@ -124,7 +124,7 @@ namespace PNGmicro
                             sizes.NewSize = sizes.OriginalSize;
 
                             fileGrid[resultColumnIndex, rowContext.RowIndex].Value = Properties.Message.PNGmicroMessage304;
-                            fileGrid[resultColumnIndex, rowContext.RowIndex].Style = errorStyle;
+                            fileGrid[resultColumnIndex, rowContext.RowIndex].Style = errorCellStyle;
                             break;
                     }
 
@@ -137,8 +137,8 @@ namespace PNGmicro
             }
             finally
             {
-                VXNFileUtil.Delete(BeforeFile);
-                VXNFileUtil.Delete(AfterFile);
+                VXNFileUtil.Delete(workFile);
+                VXNFileUtil.Delete(strippedFile);
             }
         }
 
@@ -148,7 +148,7 @@ namespace PNGmicro
         /// </summary>
         private string OutputPathFor(string source)
         {
-            if (isDragging)
+            if (overwriteFiles)
             {
                 return source;
             }
@@ -160,7 +160,7 @@ namespace PNGmicro
                     folder = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
                     break;
                 case Config.SaveToType.Choose:
-                    folder = currentFolder;
+                    folder = chosenFolder;
                     break;
                 default:
                     folder = Path.GetDirectoryName(source);
@@ -170,7 +170,7 @@ namespace PNGmicro
             string name = Path.GetFileNameWithoutExtension(source);
             if (isRenaming)
             {
-                name = renameModelType == Config.RenameModelType.Prefix ? outputFolder + name : name + outputFolder;
+                name = renameModelType == Config.RenameModelType.Prefix ? renameText + name : name + renameText;
             }
             return Path.Combine(folder, name + Path.GetExtension(source));
         }
@@ -243,13 +243,13 @@ namespace PNGmicro
             if (File.Exists(selectPath))
             {
                 // The extension is upper-cased, so .png, .PNG and .Png all match.
-                string extent = Path.GetExtension(selectPath).ToUpper();
-                if (".PNG".Equals(extent))
+                string extension = Path.GetExtension(selectPath).ToUpper();
+                if (".PNG".Equals(extension))
                 {
 
-                    // pendingFiles persists across calls, so a path already listed is never added
+                    // listedFiles persists across calls, so a path already listed is never added
                     // again, even from a later add.
-                    if (pendingFiles.Contains(selectPath))
+                    if (listedFiles.Contains(selectPath))
                     {
                         return;
                     }
@@ -266,7 +266,7 @@ namespace PNGmicro
                     objects[pathColumnIndex] = selectPath;
                     rows.Add(objects);
 
-                    this.pendingFiles.Add(selectPath);
+                    this.listedFiles.Add(selectPath);
                 }
             }
         }
@@ -294,13 +294,13 @@ namespace PNGmicro
             context.Callback = invoker;
             context.Owner = this;
 
-            // Index 0 lays the container over the grid at the origin. The Count passed on is one
+            // Index 0 lays the container over the grid at the origin. The Distance passed on is one
             // more than the grid width.
             if (index == 0)
             {
-                PanelLayout layout = new PanelLayout();
+                SlideOutAnimation layout = new SlideOutAnimation();
                 layout.Context = context;
-                layout.Count = contentPanel.Width + 1;
+                layout.Distance = contentPanel.Width + 1;
 
                 this.SuspendLayout();
                 previewPanel.Anchor = AnchorStyles.None;
@@ -312,7 +312,7 @@ namespace PNGmicro
             }
             else
             {
-                PanelPositions positions = new PanelPositions();
+                SlideInAnimation positions = new SlideInAnimation();
                 positions.Host = context;
                 positions.BaseOffset = contentPanel.Width;
 

@@ -22,7 +22,7 @@ namespace PNGmicro
         /// <summary>
         /// graphContainerを左方向へスライドさせた後、表示状態を切り替えるクラス
         /// </summary>
-        private sealed partial class PanelLayout
+        private sealed partial class SlideOutAnimation
         {
             /// <summary>
             /// スライドを実行し、終了後にコールバックを呼び出す
@@ -30,14 +30,14 @@ namespace PNGmicro
             public void Run()
             {
                 Action move = null;
-                SlideInState state = new SlideInState();
-                state.Form = this;
+                SlideOutState state = new SlideOutState();
+                state.Parent = this;
                 state.Host = Context;
                 state.Offset = EmbeddedData.GetInt32(4);
 
-                // If the starting offset already reaches Count, no frame is drawn and only the
+                // If the starting offset already reaches Distance, no frame is drawn and only the
                 // visibility step runs.
-                while (state.Offset < Count)
+                while (state.Offset < Distance)
                 {
                     // Built once on the first frame and reused; it reads state.Offset when it
                     // runs, so each frame uses the current offset.
@@ -46,9 +46,9 @@ namespace PNGmicro
 
                     VXNAsync.Invoker(Context.Owner, move);
                     // Blocks this thread for one frame; the same value also widens the slide-in
-                    // target in PanelPositions.
+                    // target in SlideInAnimation.
                     Thread.Sleep(EmbeddedData.GetInt32(3));
-                    state.Offset = VXNEasingController.EasingOutController(state.Offset, Count, EmbeddedData.GetInt32(15));
+                    state.Offset = VXNEasingController.EasingOutController(state.Offset, Distance, EmbeddedData.GetInt32(15));
                 }
 
                 VXNAsync.Invoker(Context.Owner, new Action(ToggleVisibility));
@@ -66,9 +66,9 @@ namespace PNGmicro
                 Context.Owner.previewPanel.Visible = EmbeddedData.GetInt32(4) != 0;
             }
 
-            internal sealed class SlideInState
+            internal sealed class SlideOutState
             {
-                public PanelLayout Form;
+                public SlideOutAnimation Parent;
                 public CallbackContext Host;
                 public int Offset;
 
@@ -91,7 +91,7 @@ namespace PNGmicro
         /// <summary>
         /// graphContainerを右方向へスライドさせた後、アンカーを設定するクラス
         /// </summary>
-        private sealed class PanelPositions
+        private sealed class SlideInAnimation
         {
             public CallbackContext Host;
             public int BaseOffset;
@@ -105,7 +105,7 @@ namespace PNGmicro
                 // position.
                 int target = BaseOffset + EmbeddedData.GetInt32(3);
                 Action move = null;
-                SlideOutState state = new SlideOutState();
+                SlideInState state = new SlideInState();
                 state.Parent = this;
                 state.Host = Host;
                 state.Offset = EmbeddedData.GetInt32(4);
@@ -136,9 +136,9 @@ namespace PNGmicro
                 Host.Owner.previewPanel.Anchor = (AnchorStyles)EmbeddedData.GetInt32(17);
             }
 
-            internal sealed class SlideOutState
+            internal sealed class SlideInState
             {
-                public PanelPositions Parent;
+                public SlideInAnimation Parent;
                 public CallbackContext Host;
                 public int Offset;
 
@@ -208,10 +208,10 @@ namespace PNGmicro
         /// </summary>
         private struct FileJob
         {
-            public string Name;
+            public string SourcePath;
             public int Index;
             public bool IsSelected;
-            public string Description;
+            public string OutputPath;
         }
 
         #endregion

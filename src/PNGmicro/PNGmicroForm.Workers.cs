@@ -24,33 +24,33 @@ namespace PNGmicro
                 {
                     // The counters and the pie are reset before queuing, so each batch starts from
                     // zero progress against the current row count.
-                    Owner.failedCount = Owner.fileGrid.Rows.Count;
+                    Owner.totalCount = Owner.fileGrid.Rows.Count;
                     Owner.completedCount = 0;
                     Owner.ReportStatus(Message.PROCESS_COMPLETE_TEXT);
                     Owner.pieGraph.Maximum = Owner.fileGrid.Rows.Count;
                     Owner.pieGraph.CurrentValue = 0;
                     Owner.SetTaskProgressValue(Owner.pieGraph.CurrentValue, Owner.pieGraph.Maximum);
-                    Owner.pieGraph.PieForeColor = Owner.primaryColor;
-                    Owner.pieGraph.AlertColor = Owner.primaryColor;
+                    Owner.pieGraph.PieForeColor = Owner.progressColor;
+                    Owner.pieGraph.AlertColor = Owner.progressColor;
                     // The settings are copied into the form's fields once per batch, before any
                     // job is started.
-                    Owner.isMenuOpen = Config.Instance.RemoveColorProfileForPNG;
-                    Owner.isLoaded = Config.Instance.EnableLossyModeForPNG;
-                    Owner.isDragging = Config.Instance.OverwriteFiles;
-                    Owner.isCancelled = Config.Instance.Interlaced;
+                    Owner.removeColorProfile = Config.Instance.RemoveColorProfileForPNG;
+                    Owner.lossyMode = Config.Instance.EnableLossyModeForPNG;
+                    Owner.overwriteFiles = Config.Instance.OverwriteFiles;
+                    Owner.interlaced = Config.Instance.Interlaced;
                     Owner.converterOptions = ConfigBuilder.BuildParameters(Config.Instance.PNGQLEVEL);
                     Owner.optimizationLevel = Config.Instance.PNGOFACTOR;
                     Owner.saveType = Config.Instance.SaveTo;
                     Owner.renameModelType = Config.Instance.RenameModel;
-                    Owner.outputFolder = Config.Instance.RenameText;
+                    Owner.renameText = Config.Instance.RenameText;
                     Owner.isRenaming = Config.Instance.Rename;
                     try
                     {
                         VXNAsync.Invoker(Owner, SuspendGridLayout);
-                        foreach (DataGridViewRow list_item in Owner.fileGrid.Rows)
+                        foreach (DataGridViewRow row in Owner.fileGrid.Rows)
                         {
                             RowUpdater updater = new RowUpdater();
-                            updater.Row = list_item;
+                            updater.Row = row;
                             updater.Worker = this;
                             // Only rows whose checkbox cell is true are enqueued. A null cell
                             // makes the bool cast throw, which the catch above reports.
@@ -59,7 +59,7 @@ namespace PNGmicro
                                 String path = (String)updater.Row.Cells[Owner.pathColumnIndex].Value;
                                 // The row index travels with the job so later events can find the
                                 // row again.
-                                PendingItems.Enqueue(new FileJob() { Name = path, Index = updater.Row.Index, Description = Owner.OutputPathFor(path) });
+                                PendingItems.Enqueue(new FileJob() { SourcePath = path, Index = updater.Row.Index, OutputPath = Owner.OutputPathFor(path) });
                                 VXNAsync.Invoker(Owner, updater.MarkQueued);
                             }
                             else
@@ -142,47 +142,47 @@ namespace PNGmicro
                 // instance to count one pass.
                 foreach (DataGridViewRow row in Owner.fileGrid.Rows)
                 {
-                    Object csize = row.Cells[Owner.optimizedSizeColumnIndex].Value;
-                    if (csize is DBNull)
+                    Object optimizedSize = row.Cells[Owner.optimizedSizeColumnIndex].Value;
+                    if (optimizedSize is DBNull)
                         continue;
                     // Both cells must hold boxed longs, or the unboxing casts throw. Rows whose
                     // size cell is still DBNull, such as rows not yet processed, are left out of
                     // both totals.
                     OriginalBytes += (long)row.Cells[Owner.originalSizeColumnIndex].Value;
-                    OptimizedBytes += (long)csize;
+                    OptimizedBytes += (long)optimizedSize;
                 }
                 // The check also keeps the percentage below from dividing by zero. It is reached
                 // when every row was skipped or the summed sizes come to zero, and the pie then
                 // fades into the red result instead.
                 if (OriginalBytes == 0)
                 {
-                    Owner.pieGraph.Fadeout(EmbeddedData.GetInt32(17), ShowResult);
+                    Owner.pieGraph.Fadeout(EmbeddedData.GetInt32(17), ShowNoResult);
                     return;
                 }
-                state.Ratio = OriginalBytes - OptimizedBytes;
-                // With 1000 original and 800 optimized bytes, Ratio is 200 and 200 / 1000 gives
-                // 0.2 before scaling by EmbeddedData.GetDouble(0). Ratio is a double, so the
+                state.SavedSize = OriginalBytes - OptimizedBytes;
+                // With 1000 original and 800 optimized bytes, SavedSize is 200 and 200 / 1000 gives
+                // 0.2 before scaling by EmbeddedData.GetDouble(0). SavedSize is a double, so the
                 // division keeps its fraction.
-                state.PercentSaved = state.Ratio / OriginalBytes * EmbeddedData.GetDouble(0);
-                state.LabelText = ResourceLoader.LookupString(25142);
-                // The lower bound is exclusive and the upper bound inclusive. Between them Ratio
+                state.PercentSaved = state.SavedSize / OriginalBytes * EmbeddedData.GetDouble(0);
+                state.UnitText = ResourceLoader.LookupString(25142);
+                // The lower bound is exclusive and the upper bound inclusive. Between them SavedSize
                 // is divided once, and above the upper bound it is divided twice by the same
                 // divisor, each case with its own label prefix. At or below the lower bound it
                 // stays unscaled.
-                if (state.Ratio > EmbeddedData.GetDouble(2) && state.Ratio <= EmbeddedData.GetDouble(3))
+                if (state.SavedSize > EmbeddedData.GetDouble(2) && state.SavedSize <= EmbeddedData.GetDouble(3))
                 {
-                    state.Ratio = state.Ratio / EmbeddedData.GetDouble(4);
-                    state.LabelText = ResourceLoader.LookupString(25140) + state.LabelText;
+                    state.SavedSize = state.SavedSize / EmbeddedData.GetDouble(4);
+                    state.UnitText = ResourceLoader.LookupString(25140) + state.UnitText;
                 }
-                else if (state.Ratio > EmbeddedData.GetDouble(3))
+                else if (state.SavedSize > EmbeddedData.GetDouble(3))
                 {
-                    state.Ratio = state.Ratio / EmbeddedData.GetDouble(4) / EmbeddedData.GetDouble(4);
-                    state.LabelText = ResourceLoader.LookupString(25088) + state.LabelText;
+                    state.SavedSize = state.SavedSize / EmbeddedData.GetDouble(4) / EmbeddedData.GetDouble(4);
+                    state.UnitText = ResourceLoader.LookupString(25088) + state.UnitText;
                 }
                 Owner.pieGraph.Fadeout(EmbeddedData.GetInt32(17), state.AnimatePie);
             }
 
-            private void ShowResult()
+            private void ShowNoResult()
             {
                 Owner.pieGraph.Maximum = EmbeddedData.GetInt32(38);
                 Owner.pieGraph.PieForeColor = Color.Red;
@@ -196,9 +196,9 @@ namespace PNGmicro
             internal sealed class PieAnimationState
             {
                 public SizeStatistics Parent;
-                public double Ratio;
+                public double SavedSize;
                 public double PercentSaved;
-                public string LabelText;
+                public string UnitText;
 
                 public void AnimatePie()
                 {
@@ -206,16 +206,16 @@ namespace PNGmicro
                     // a total above int.MaxValue still fits; below it the scale is 1.
                     long scale = Math.Max(Parent.OriginalBytes, Parent.OptimizedBytes) / int.MaxValue + 1;
                     Parent.Owner.pieGraph.Maximum = (int)(Parent.OriginalBytes / scale);
-                    Parent.Owner.pieGraph.PieForeColor = Parent.Owner.accentColor;
-                    Parent.Owner.pieGraph.AlertColor = Parent.Owner.accentColor;
+                    Parent.Owner.pieGraph.PieForeColor = Parent.Owner.resultColor;
+                    Parent.Owner.pieGraph.AlertColor = Parent.Owner.resultColor;
                     Parent.Owner.pieGraph.AnimatePie((int)(Parent.OptimizedBytes / scale), null);
-                    VXNAsync.Invoker(Parent.Owner, LogSummary);
+                    VXNAsync.Invoker(Parent.Owner, ShowSummary);
                 }
 
-                public void LogSummary()
+                public void ShowSummary()
                 {
-                    Parent.Owner.ReportStatus(Parent.Owner.cancelText + ResourceLoader.LookupString(25105) + Ratio.ToString(ResourceLoader.LookupString(25107)) + ResourceLoader.LookupString(25105) + LabelText);
-                    Parent.Owner.ShowMessage(Parent.Owner.readyText + ResourceLoader.LookupString(25105) + PercentSaved.ToString(ResourceLoader.LookupString(25582)) + ResourceLoader.LookupString(25621));
+                    Parent.Owner.ReportStatus(Parent.Owner.savedSizeText + ResourceLoader.LookupString(25105) + SavedSize.ToString(ResourceLoader.LookupString(25107)) + ResourceLoader.LookupString(25105) + UnitText);
+                    Parent.Owner.ShowMessage(Parent.Owner.savedPercentText + ResourceLoader.LookupString(25105) + PercentSaved.ToString(ResourceLoader.LookupString(25582)) + ResourceLoader.LookupString(25621));
                 }
             }
         }
@@ -230,7 +230,7 @@ namespace PNGmicro
             {
                 // The status cell is addressed by the job's Index, while scrolling uses RowIndex.
                 Owner.fileGrid[Owner.resultColumnIndex, EventArgs.item.Index].Value = Message.PROCESS_PROCESSING_TEXT;
-                Owner.fileGrid[Owner.resultColumnIndex, EventArgs.item.Index].Style = Owner.selectedCellStyle;
+                Owner.fileGrid[Owner.resultColumnIndex, EventArgs.item.Index].Style = Owner.processingCellStyle;
                 // Row 0 leaves the scroll position as it is.
                 if (RowIndex > 0)
                 {
@@ -247,13 +247,13 @@ namespace PNGmicro
             public void MarkDone()
             {
                 Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Value = Message.PROCESS_SUCCESS_TEXT;
-                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Style = Owner.errorCellStyle;
+                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Style = Owner.unchangedCellStyle;
             }
 
             public void MarkError()
             {
                 Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Value = Message.PROCESS_FAILURE_TEXT;
-                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Style = Owner.errorStyle;
+                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Style = Owner.errorCellStyle;
             }
 
             public void ShowLossyStep()
@@ -274,13 +274,13 @@ namespace PNGmicro
             public void MarkWarning()
             {
                 Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Value = Message.PROCESS_WARNING_TEXT;
-                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Style = Owner.errorStyle;
+                Owner.fileGrid[Owner.resultColumnIndex, RowIndex].Style = Owner.errorCellStyle;
             }
         }
 
         private sealed class FileSizeState
         {
-            public RowContext RowMessage;
+            public RowContext Context;
             public long OriginalSize;
             public long NewSize;
 
@@ -288,11 +288,11 @@ namespace PNGmicro
             {
                 // The original size stays in originalSizeColumnIndex and the new size goes to optimizedSizeColumnIndex,
                 // where SizeStatistics reads them.
-                RowMessage.Owner.fileGrid[RowMessage.Owner.originalSizeColumnIndex, RowMessage.RowIndex].Value = OriginalSize;
-                RowMessage.Owner.fileGrid[RowMessage.Owner.optimizedSizeColumnIndex, RowMessage.RowIndex].Value = NewSize;
+                Context.Owner.fileGrid[Context.Owner.originalSizeColumnIndex, Context.RowIndex].Value = OriginalSize;
+                Context.Owner.fileGrid[Context.Owner.optimizedSizeColumnIndex, Context.RowIndex].Value = NewSize;
                 // A file that shrank stores a negative difference, so 1000 bytes before and 800
                 // after give -200.
-                RowMessage.Owner.fileGrid[RowMessage.Owner.sizeDifferenceColumnIndex, RowMessage.RowIndex].Value = (NewSize - OriginalSize);
+                Context.Owner.fileGrid[Context.Owner.sizeDifferenceColumnIndex, Context.RowIndex].Value = (NewSize - OriginalSize);
             }
         }
 
@@ -340,9 +340,9 @@ namespace PNGmicro
 
             private void StartLoadingAnimation()
             {
-                Owner.ShowMessage(Owner.emptyText);
-                Owner.pieGraph.PieForeColor = Owner.primaryColor;
-                Owner.pieGraph.AlertColor = Owner.primaryColor;
+                Owner.ShowMessage(Owner.loadingText);
+                Owner.pieGraph.PieForeColor = Owner.progressColor;
+                Owner.pieGraph.AlertColor = Owner.progressColor;
                 Owner.pieGraph.LoadingAnimationStart();
             }
 
@@ -353,36 +353,36 @@ namespace PNGmicro
 
                 public void PopulateGrid()
                 {
-                    KryptonDataGridView FilePanel = Parent.Owner.fileGrid;
-                    FilePanel.SuspendLayout();
+                    KryptonDataGridView grid = Parent.Owner.fileGrid;
+                    grid.SuspendLayout();
                     foreach (object[] p in Rows)
                     {
                         // Rows go into fileTable rather than straight into the grid, and the grid
                         // is sorted by name ascending once all are in.
                         Parent.Owner.fileTable.Rows.Add(p);
                     }
-                    FilePanel.Sort(FilePanel.Columns[Parent.Owner.nameColumnIndex], ListSortDirection.Ascending);
-                    FilePanel.ResumeLayout();
-                    if (FilePanel.Rows.Count > 0)
+                    grid.Sort(grid.Columns[Parent.Owner.nameColumnIndex], ListSortDirection.Ascending);
+                    grid.ResumeLayout();
+                    if (grid.Rows.Count > 0)
                     {
                         Parent.Owner.startButton.EnabledButton = true;
                         Parent.Owner.clearButton.EnabledButton = true;
                         // Exactly one row picks the singular text, and any other count picks the
                         // plural one.
-                        if (FilePanel.Rows.Count == 1)
+                        if (grid.Rows.Count == 1)
                         {
-                            Parent.Owner.ShowMessage(FilePanel.RowCount + ResourceLoader.LookupString(25589));
+                            Parent.Owner.ShowMessage(grid.RowCount + ResourceLoader.LookupString(25589));
                         }
                         else
                         {
-                            Parent.Owner.ShowMessage(FilePanel.RowCount + ResourceLoader.LookupString(25587));
+                            Parent.Owner.ShowMessage(grid.RowCount + ResourceLoader.LookupString(25587));
                         }
                     }
                     else
                     {
                         // An empty result shows the summary panel instead of enabling the buttons.
                         Parent.Owner.dropPanel.Visible = true;
-                        Parent.Owner.ShowMessage(Parent.Owner.completeText);
+                        Parent.Owner.ShowMessage(Parent.Owner.noFilesText);
                     }
                     // The loading animation is stopped in every branch, including when no file was
                     // found.
@@ -397,10 +397,10 @@ namespace PNGmicro
             public Action Callback;
         }
 
-        private sealed partial class PanelLayout
+        private sealed partial class SlideOutAnimation
         {
             public CallbackContext Context;
-            public int Count;
+            public int Distance;
         }
 
         private sealed partial class RowQueueWorker

@@ -47,7 +47,7 @@ namespace PNGmicro
         /// volatile so that writes from one thread are seen by reads on others without taking a
         /// lock.
         /// </summary>
-        private volatile bool isProcessing;
+        private volatile bool stopRequested;
 
         private int threadDivisor = 2;
         private int checkColumnIndex;
@@ -64,35 +64,35 @@ namespace PNGmicro
 
         private Image defaultImage = PNGmicro.Properties.Resources.gp();
         private string titleText = PNGmicro.Properties.Message.fi();
-        private string readyText = PNGmicro.Properties.Message.fh();
-        private string emptyText = PNGmicro.Properties.Message.un();
-        private string completeText = PNGmicro.Properties.Message.fg();
+        private string savedPercentText = PNGmicro.Properties.Message.fh();
+        private string loadingText = PNGmicro.Properties.Message.un();
+        private string noFilesText = PNGmicro.Properties.Message.fg();
         private string errorText = PNGmicro.Properties.Message.ff();
-        private string loadingText = PNGmicro.Properties.Message.fj();
-        private string cancelText = PNGmicro.Properties.Message.fk();
+        private string emptyListText = PNGmicro.Properties.Message.fj();
+        private string savedSizeText = PNGmicro.Properties.Message.fk();
 
-        private Color primaryColor = Color.FromArgb(EmbeddedData.GetInt32(2), 0, EmbeddedData.GetInt32(7));
-        private Color accentColor = Color.FromArgb(EmbeddedData.GetInt32(19), EmbeddedData.GetInt32(20), EmbeddedData.GetInt32(21));
+        private Color progressColor = Color.FromArgb(EmbeddedData.GetInt32(2), 0, EmbeddedData.GetInt32(7));
+        private Color resultColor = Color.FromArgb(EmbeddedData.GetInt32(19), EmbeddedData.GetInt32(20), EmbeddedData.GetInt32(21));
 
-        private List<string> pendingFiles = new List<string>();
+        private List<string> listedFiles = new List<string>();
 
         private DataGridViewCellStyle defaultCellStyle;
-        private DataGridViewCellStyle selectedCellStyle;
+        private DataGridViewCellStyle processingCellStyle;
+        private DataGridViewCellStyle unchangedCellStyle;
         private DataGridViewCellStyle errorCellStyle;
-        private DataGridViewCellStyle errorStyle;
-        private DataGridViewCellStyle alternateCellStyle;
+        private DataGridViewCellStyle successCellStyle;
 
         private int optimizationLevel;
-        private string currentFolder = "";
+        private string chosenFolder = "";
 
-        private bool isDragging;
-        private bool isMenuOpen;
-        private bool isLoaded;
+        private bool overwriteFiles;
+        private bool removeColorProfile;
+        private bool lossyMode;
 
         private int completedCount;
-        private int failedCount;
+        private int totalCount;
 
-        private bool isCancelled;
+        private bool interlaced;
 
         private ConfigBuilder.Parameters converterOptions = new ConfigBuilder.Parameters();
 
@@ -106,7 +106,7 @@ namespace PNGmicro
 
         private bool isRenaming;
 
-        private string outputFolder = "";
+        private string renameText = "";
 
         private Config.RenameModelType renameModelType;
 
@@ -196,18 +196,18 @@ namespace PNGmicro
 
             // Grid cell styles.
             defaultCellStyle = new DataGridViewCellStyle();
-            alternateCellStyle = new DataGridViewCellStyle();
-            selectedCellStyle = new DataGridViewCellStyle();
+            successCellStyle = new DataGridViewCellStyle();
+            processingCellStyle = new DataGridViewCellStyle();
+            unchangedCellStyle = new DataGridViewCellStyle();
             errorCellStyle = new DataGridViewCellStyle();
-            errorStyle = new DataGridViewCellStyle();
-            alternateCellStyle.BackColor = Color.LightGray;
-            alternateCellStyle.ForeColor = Color.Black;
-            selectedCellStyle.BackColor = Color.FromArgb(EmbeddedData.GetInt32(17), 43, EmbeddedData.GetInt32(23));
-            selectedCellStyle.ForeColor = Color.DodgerBlue;
-            errorCellStyle.BackColor = Color.FromArgb(EmbeddedData.GetInt32(24), EmbeddedData.GetInt32(24), EmbeddedData.GetInt32(25));
-            errorCellStyle.ForeColor = Color.FromArgb(EmbeddedData.GetInt32(26), EmbeddedData.GetInt32(26), EmbeddedData.GetInt32(27));
-            errorStyle.BackColor = Color.DarkRed;
-            errorStyle.ForeColor = Color.WhiteSmoke;
+            successCellStyle.BackColor = Color.LightGray;
+            successCellStyle.ForeColor = Color.Black;
+            processingCellStyle.BackColor = Color.FromArgb(EmbeddedData.GetInt32(17), 43, EmbeddedData.GetInt32(23));
+            processingCellStyle.ForeColor = Color.DodgerBlue;
+            unchangedCellStyle.BackColor = Color.FromArgb(EmbeddedData.GetInt32(24), EmbeddedData.GetInt32(24), EmbeddedData.GetInt32(25));
+            unchangedCellStyle.ForeColor = Color.FromArgb(EmbeddedData.GetInt32(26), EmbeddedData.GetInt32(26), EmbeddedData.GetInt32(27));
+            errorCellStyle.BackColor = Color.DarkRed;
+            errorCellStyle.ForeColor = Color.WhiteSmoke;
 
             // Controls shown on demand.
             startButton.Visible = false;
@@ -242,18 +242,18 @@ namespace PNGmicro
                 // Resize component.
                 slideMenuPanel.ItemHeight = (int)(slideMenuPanel.ItemHeight * dpiRate);
 
-                var sFont = statusLabel.Font;
+                var baseFont = statusLabel.Font;
                 // The font size is divided by dpiRate, so fonts shrink as the DPI grows, while the
                 // menu item height above grows with it.
-                var lFont = new Font(sFont.Name, (float)(sFont.Size * (EmbeddedData.GetDouble(1) / dpiRate)));
-                statusLabel.Font = lFont;
+                var scaledFont = new Font(baseFont.Name, (float)(baseFont.Size * (EmbeddedData.GetDouble(1) / dpiRate)));
+                statusLabel.Font = scaledFont;
 
-                sFont = messageLabel.StateCommon.ShortText.Font;
-                lFont = new Font(sFont.Name, (float)(sFont.Size * (EmbeddedData.GetDouble(1) / dpiRate)));
-                messageLabel.StateCommon.ShortText.Font = lFont;
+                baseFont = messageLabel.StateCommon.ShortText.Font;
+                scaledFont = new Font(baseFont.Name, (float)(baseFont.Size * (EmbeddedData.GetDouble(1) / dpiRate)));
+                messageLabel.StateCommon.ShortText.Font = scaledFont;
                 // viewerLabel gets the same Font instance as messageLabel, so both labels keep the
                 // same size.
-                viewerLabel.StateCommon.ShortText.Font = lFont;
+                viewerLabel.StateCommon.ShortText.Font = scaledFont;
             }
 
             ResumeLayout();
@@ -324,10 +324,10 @@ namespace PNGmicro
 
             SuspendLayout();
 
-            // g3 is a darker shade for pressed common buttons; g2 is a lighter shade for inactive
+            // darkColor is a darker shade for pressed common buttons; lightColor is a lighter shade for inactive
             // borders, pressed caption buttons and tracking borders.
-            var g3 = ControlPaint.Dark(color);
-            var g2 = VXNColorUtil.Lighten(color, EmbeddedData.GetDouble(5));
+            var darkColor = ControlPaint.Dark(color);
+            var lightColor = VXNColorUtil.Lighten(color, EmbeddedData.GetDouble(5));
             var selectionFore = Color.White;
             // borderColor does not depend on the color argument, so the active border and the grid
             // selection keep this color whatever frame color is passed.
@@ -336,21 +336,21 @@ namespace PNGmicro
             // Form border.
             palette.FormStyles.FormCommon.StateActive.Border.Color1 = borderColor;
             palette.FormStyles.FormCommon.StateActive.Border.Color2 = borderColor;
-            palette.FormStyles.FormCommon.StateInactive.Border.Color1 = g2;
-            palette.FormStyles.FormCommon.StateInactive.Border.Color2 = g2;
+            palette.FormStyles.FormCommon.StateInactive.Border.Color1 = lightColor;
+            palette.FormStyles.FormCommon.StateInactive.Border.Color2 = lightColor;
 
             // Caption buttons.
-            palette.ButtonStyles.ButtonFormClose.StatePressed.Back.Color1 = g2;
-            palette.ButtonStyles.ButtonFormClose.StatePressed.Border.Color1 = g2;
-            palette.ButtonStyles.ButtonForm.StatePressed.Back.Color1 = g2;
-            palette.ButtonStyles.ButtonForm.StatePressed.Border.Color1 = g2;
+            palette.ButtonStyles.ButtonFormClose.StatePressed.Back.Color1 = lightColor;
+            palette.ButtonStyles.ButtonFormClose.StatePressed.Border.Color1 = lightColor;
+            palette.ButtonStyles.ButtonForm.StatePressed.Back.Color1 = lightColor;
+            palette.ButtonStyles.ButtonForm.StatePressed.Border.Color1 = lightColor;
 
             // Tool menu grip and common buttons.
-            palette.ToolMenuStatus.Grip.GripLight = g2;
-            palette.ButtonStyles.ButtonCommon.StateTracking.Border.Color1 = g2;
-            palette.ButtonStyles.ButtonCommon.StateTracking.Border.Color2 = g2;
-            palette.ButtonStyles.ButtonCommon.StatePressed.Back.Color1 = g3;
-            palette.ButtonStyles.ButtonCommon.StatePressed.Back.Color2 = g3;
+            palette.ToolMenuStatus.Grip.GripLight = lightColor;
+            palette.ButtonStyles.ButtonCommon.StateTracking.Border.Color1 = lightColor;
+            palette.ButtonStyles.ButtonCommon.StateTracking.Border.Color2 = lightColor;
+            palette.ButtonStyles.ButtonCommon.StatePressed.Back.Color1 = darkColor;
+            palette.ButtonStyles.ButtonCommon.StatePressed.Back.Color2 = darkColor;
 
             // Grid selection color.
             fileGrid.RowsDefaultCellStyle.SelectionBackColor = borderColor;
@@ -461,7 +461,7 @@ namespace PNGmicro
             // Stop the running process.
             if (startButton.ToggleSecondaryImage)
             {
-                isProcessing = true;
+                stopRequested = true;
                 // The processor is null until a run has created it.
                 if (parallelProcessor != null)
                 {
@@ -502,11 +502,11 @@ namespace PNGmicro
                     {
                         return;
                     }
-                    currentFolder = dialog.SelectedPath;
+                    chosenFolder = dialog.SelectedPath;
                 }
             }
 
-            isProcessing = false;
+            stopRequested = false;
             startButton.ToggleSecondaryImage = true;
             RowQueueWorker worker = new RowQueueWorker();
             worker.Owner = this;
@@ -540,7 +540,7 @@ namespace PNGmicro
             {
                 pieGraph.AnimatePie(completed, null);
             });
-            SetTaskProgressValue(completed, failedCount);
+            SetTaskProgressValue(completed, totalCount);
         }
 
         /// <summary>
@@ -613,14 +613,14 @@ namespace PNGmicro
             // The table and the pending list are cleared together so no queued path refers to a
             // removed row.
             fileTable.Rows.Clear();
-            pendingFiles.Clear();
-            isProcessing = true;
+            listedFiles.Clear();
+            stopRequested = true;
             startButton.EnabledButton = false;
             clearButton.EnabledButton = false;
-            // The drop panel is shown again with an empty pie chart and the loading text.
+            // The drop panel is shown again with an empty pie chart and the empty-list text.
             dropPanel.Visible = true;
             pieGraph.Reset();
-            ShowMessage(loadingText);
+            ShowMessage(emptyListText);
             ReportStatus(PNGmicro.Properties.Message.fp());
         }
 
@@ -681,7 +681,7 @@ namespace PNGmicro
             addButton.Visible = true;
             graphPanel.Visible = true;
             messageLabel.Visible = true;
-            ShowMessage(loadingText);
+            ShowMessage(emptyListText);
             ReportStatus(PNGmicro.Properties.Message.fp());
         }
 
