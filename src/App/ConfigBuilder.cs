@@ -74,10 +74,6 @@ namespace App
             return parameters;
         }
 
-        public ConfigBuilder()
-        {
-        }
-
         /// <summary>
         /// Each value has a getter and a setter overload with the same name: no argument reads, one
         /// argument writes.
@@ -116,10 +112,6 @@ namespace App
             public void MaximumQuality(int value)
             {
                 _maximumQuality = value;
-            }
-
-            public Parameters()
-            {
             }
         }
     }

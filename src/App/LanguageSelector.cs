@@ -13,9 +13,9 @@ namespace App
         /// </summary>
         public static string LangType()
         {
-            string CultureInfo = Thread.CurrentThread.CurrentUICulture.Name; //Get current culture-info
+            string cultureName = Thread.CurrentThread.CurrentUICulture.Name; //Get current culture-info
 
-            if (CultureInfo.StartsWith("zh-"))
+            if (cultureName.StartsWith("zh-"))
             {
                 return T_ZH_CN; //Chinese
             }
@@ -23,10 +23,6 @@ namespace App
             {
                 return T_EN_US; //English
             }
-        }
-
-        public LanguageSelector()
-        {
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using App;
 using EVSAVIAFramework.Sys;
 
@@ -311,16 +310,11 @@ namespace PNGmicro
             // Same unchecked cast; only 0, 1 and 2 have names in SaveToType.
             SaveTo = (SaveToType)EmbeddedData.GetInt32(4);
 
-            Stopwatch p = new Stopwatch();
-            p.Start();
-
             VXNOSUtil.SYSTEM_INFO systemInfo = new VXNOSUtil.SYSTEM_INFO();
             VXNOSUtil.GetSystemInfo(ref systemInfo);
             // dwNumberOfProcessors is unsigned; the cast to int is exact for any realistic
             // processor count.
             int num_cores = (int)systemInfo.dwNumberOfProcessors;
-
-            p.Stop();
 
             // Machines reporting fewer processors than the embedded threshold get one thumbnail
             // default; all others get the other.

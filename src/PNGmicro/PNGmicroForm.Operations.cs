@@ -31,13 +31,13 @@ namespace PNGmicro
 
             if (stopRequested)
             {
-                VXNAsync.Invoker(this, new Action(rowContext.MarkDone));
+                VXNAsync.Invoker(this, rowContext.MarkDone);
                 return;
             }
 
             if (!File.Exists(filepath))
             {
-                VXNAsync.Invoker(this, new Action(rowContext.MarkError));
+                VXNAsync.Invoker(this, rowContext.MarkError);
                 return;
             }
 
@@ -64,7 +64,7 @@ namespace PNGmicro
                     AntelopeResult result;
                     if (lossyMode)
                     {
-                        VXNAsync.Invoker(this, new Action(rowContext.ShowLossyStep));
+                        VXNAsync.Invoker(this, rowContext.ShowLossyStep);
 
                         result = VXNAntelopeService.ConvertPNG(workFile,
                                                               converterOptions.Speed(),
@@ -77,7 +77,7 @@ namespace PNGmicro
                         // conversion result goes straight to the switch.
                         if (result.Status == ProcessStatus.SUCCSESS)
                         {
-                            VXNAsync.Invoker(this, new Action(rowContext.ShowLosslessStep));
+                            VXNAsync.Invoker(this, rowContext.ShowLosslessStep);
 
                             result = VXNAntelopeService.OptimizePNG(workFile, optimizationLevel,
                                                                     interlaced,
@@ -87,7 +87,7 @@ namespace PNGmicro
                     }
                     else
                     {
-                        VXNAsync.Invoker(this, new Action(rowContext.ShowLosslessOnlyStep));
+                        VXNAsync.Invoker(this, rowContext.ShowLosslessOnlyStep);
 
                         result = VXNAntelopeService.OptimizePNG(workFile, optimizationLevel,
                                                                 interlaced,
@@ -107,7 +107,7 @@ namespace PNGmicro
                             // Percent saved, e.g. 200000 → 150000 bytes gives (1 − 0.75) × 100 =
                             // 25.00. A file that grew gives a negative value. Float division means
                             // a zero original size throws no exception.
-                            float percentSaved = (1f - (float)sizes.NewSize / (float)sizes.OriginalSize) * 100f;
+                            float percentSaved = (1f - (float)sizes.NewSize / sizes.OriginalSize) * 100f;
 
                             fileGrid[resultColumnIndex, rowContext.RowIndex].Value = String.Concat(percentSaved.ToString("F2"), "％");
                             break;
@@ -128,11 +128,11 @@ namespace PNGmicro
                             break;
                     }
 
-                    VXNAsync.Invoker(this, new Action(sizes.WriteSizes));
+                    VXNAsync.Invoker(this, sizes.WriteSizes);
                 }
                 catch (Exception)
                 {
-                    VXNAsync.Invoker(this, new Action(rowContext.MarkWarning));
+                    VXNAsync.Invoker(this, rowContext.MarkWarning);
                 }
             }
             finally
@@ -180,7 +180,7 @@ namespace PNGmicro
             StatusTextSetter setter = new StatusTextSetter();
             setter.Owner = this;
             setter.StatusText = text;
-            VXNAsync.Invoker(this, new Action(setter.SetStatusText));
+            VXNAsync.Invoker(this, setter.SetStatusText);
         }
 
         private void ShowMessage(string text)
@@ -188,7 +188,7 @@ namespace PNGmicro
             MessageSetter message = new MessageSetter();
             message.Owner = this;
             message.Text = text;
-            VXNAsync.Invoker(this, new Action(message.SetText));
+            VXNAsync.Invoker(this, message.SetText);
         }
 
         private void AddPaths(string[] paths)
@@ -209,7 +209,7 @@ namespace PNGmicro
                 fileTable.RowChanged += new DataRowChangeEventHandler(OnFileTableRowChanged);
             }
 
-            VXNAsync.AsyncExecuter(new Action(processor.ProcessFiles));
+            VXNAsync.AsyncExecuter(processor.ProcessFiles);
         }
 
         /// <summary>
@@ -220,22 +220,14 @@ namespace PNGmicro
         {
             if (Directory.Exists(selectPath))
             {
-                string[] filelist = Directory.GetDirectories(selectPath);
-
-                var indexTemp = 0;
-
-                for (; indexTemp < filelist.Length; indexTemp++)
+                foreach (string folder in Directory.GetDirectories(selectPath))
                 {
-                    var m = filelist[indexTemp];
-                    CollectImageFiles(m, ref rows);
+                    CollectImageFiles(folder, ref rows);
                 }
 
-                string[] filelist2 = Directory.GetFiles(selectPath);
-                int indexTemp2 = 0;
-                for (; indexTemp2 < filelist2.Length; indexTemp2++)
+                foreach (string file in Directory.GetFiles(selectPath))
                 {
-                    var m = filelist2[indexTemp2];
-                    CollectImageFiles(m, ref rows);
+                    CollectImageFiles(file, ref rows);
                 }
                 return;
             }
@@ -308,7 +300,7 @@ namespace PNGmicro
                 previewPanel.Size = contentPanel.Size;
                 this.ResumeLayout();
 
-                VXNAsync.AsyncExecuter(new Action(layout.Run));
+                VXNAsync.AsyncExecuter(layout.Run);
             }
             else
             {
@@ -323,7 +315,7 @@ namespace PNGmicro
                 previewPanel.Visible = true;
                 previewPanel.BringToFront();
 
-                VXNAsync.AsyncExecuter(new Action(positions.Run));
+                VXNAsync.AsyncExecuter(positions.Run);
             }
         }
 
@@ -342,7 +334,7 @@ namespace PNGmicro
                     return;
                 }
 
-                VXNAsync.AsyncExecuter(new Action(loader.BeginLoad));
+                VXNAsync.AsyncExecuter(loader.BeginLoad);
             }
             catch (Exception ex)
             {

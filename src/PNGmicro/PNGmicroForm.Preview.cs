@@ -29,7 +29,6 @@ namespace PNGmicro
             /// </summary>
             public void Run()
             {
-                Action move = null;
                 SlideOutState state = new SlideOutState();
                 state.Parent = this;
                 state.Host = Context;
@@ -39,19 +38,16 @@ namespace PNGmicro
                 // visibility step runs.
                 while (state.Offset < Distance)
                 {
-                    // Built once on the first frame and reused; it reads state.Offset when it
-                    // runs, so each frame uses the current offset.
-                    if (move == null)
-                        move = new Action(state.MoveControl);
-
-                    VXNAsync.Invoker(Context.Owner, move);
+                    // MoveControl reads state.Offset when it runs, so each frame uses the current
+                    // offset.
+                    VXNAsync.Invoker(Context.Owner, state.MoveControl);
                     // Blocks this thread for one frame; the same value also widens the slide-in
                     // target in SlideInAnimation.
                     Thread.Sleep(EmbeddedData.GetInt32(3));
                     state.Offset = VXNEasingController.EasingOutController(state.Offset, Distance, EmbeddedData.GetInt32(15));
                 }
 
-                VXNAsync.Invoker(Context.Owner, new Action(ToggleVisibility));
+                VXNAsync.Invoker(Context.Owner, ToggleVisibility);
 
                 // Called directly, not through Invoker, so it runs on the thread that called Run.
                 if (Context.Callback != null)
@@ -104,7 +100,6 @@ namespace PNGmicro
                 // The frame delay value also extends the target, so changing it shifts the end
                 // position.
                 int target = BaseOffset + EmbeddedData.GetInt32(3);
-                Action move = null;
                 SlideInState state = new SlideInState();
                 state.Parent = this;
                 state.Host = Host;
@@ -112,17 +107,14 @@ namespace PNGmicro
 
                 while (state.Offset < target)
                 {
-                    if (move == null)
-                        move = new Action(state.MoveControl);
-
-                    VXNAsync.Invoker(Host.Owner, move);
+                    VXNAsync.Invoker(Host.Owner, state.MoveControl);
                     Thread.Sleep(EmbeddedData.GetInt32(3));
                     state.Offset = VXNEasingController.EasingOutController(state.Offset, target, EmbeddedData.GetInt32(15));
                 }
 
                 // The anchor is set only after the last frame, so it applies at the final
                 // position.
-                VXNAsync.Invoker(Host.Owner, new Action(ApplyAnchor));
+                VXNAsync.Invoker(Host.Owner, ApplyAnchor);
 
                 if (Host.Callback != null)
                     Host.Callback();
@@ -171,7 +163,7 @@ namespace PNGmicro
             /// </summary>
             public void BeginLoad()
             {
-                VXNAsync.Invoker(Form, new Action(ApplyImage));
+                VXNAsync.Invoker(Form, ApplyImage);
             }
 
             /// <summary>

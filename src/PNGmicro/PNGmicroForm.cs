@@ -187,7 +187,7 @@ namespace PNGmicro
             // InitializeComponent method.
             InitializeComponent();
 
-            // Suppry log.
+            // Suppress log.
             VXNLog.SilentMode = true;
 
             // Batches the many size, location and visibility changes below into one layout pass at
@@ -328,7 +328,6 @@ namespace PNGmicro
             // borders, pressed caption buttons and tracking borders.
             var darkColor = ControlPaint.Dark(color);
             var lightColor = VXNColorUtil.Lighten(color, EmbeddedData.GetDouble(5));
-            var selectionFore = Color.White;
             // borderColor does not depend on the color argument, so the active border and the grid
             // selection keep this color whatever frame color is passed.
             var borderColor = Color.FromArgb(EmbeddedData.GetInt32(2), 0, EmbeddedData.GetInt32(7));
@@ -354,7 +353,7 @@ namespace PNGmicro
 
             // Grid selection color.
             fileGrid.RowsDefaultCellStyle.SelectionBackColor = borderColor;
-            fileGrid.RowsDefaultCellStyle.SelectionForeColor = selectionFore;
+            fileGrid.RowsDefaultCellStyle.SelectionForeColor = Color.White;
 
             // ContextMenu's mouse back color.
             palette.ContextMenu.StateHighlight.ItemHighlight.Back.Color1 = color;
@@ -631,8 +630,7 @@ namespace PNGmicro
         /// <param name="e">An object that contains event information.</param>
         private void OnMouseDragMove(object sender, MouseEventArgs e)
         {
-            MouseButtons button = e.Button;
-            if (button != MouseButtons.Left)
+            if (e.Button != MouseButtons.Left)
             {
                 return;
             }
@@ -756,7 +754,6 @@ namespace PNGmicro
                 return;
             }
             slideMenuPanel.HideMenu2();
-            return;
         }
     }
 }
