@@ -17,10 +17,10 @@ namespace PNGmicro
 {
     public partial class PNGmicroForm : ComponentFactory.Krypton.Toolkit.KryptonForm
     {
-        #region graphContainerのスライドアウト
+        #region previewPanelのスライドアウト
 
         /// <summary>
-        /// graphContainerを左方向へスライドさせた後、表示状態を切り替えるクラス
+        /// previewPanelを左方向へスライドさせた後、表示状態を切り替えるクラス
         /// </summary>
         private sealed partial class SlideOutAnimation
         {
@@ -55,7 +55,7 @@ namespace PNGmicro
             }
 
             /// <summary>
-            /// graphContainerの表示状態を設定
+            /// previewPanelの表示状態を設定
             /// </summary>
             private void ToggleVisibility()
             {
@@ -69,7 +69,7 @@ namespace PNGmicro
                 public int Offset;
 
                 /// <summary>
-                /// graphContainerを現在のオフセット位置へ移動
+                /// previewPanelを現在のオフセット位置へ移動
                 /// </summary>
                 public void MoveControl()
                 {
@@ -82,10 +82,10 @@ namespace PNGmicro
 
         #endregion
 
-        #region graphContainerのスライドイン
+        #region previewPanelのスライドイン
 
         /// <summary>
-        /// graphContainerを右方向へスライドさせた後、アンカーを設定するクラス
+        /// previewPanelを右方向へスライドさせた後、アンカーを設定するクラス
         /// </summary>
         private sealed class SlideInAnimation
         {
@@ -121,7 +121,7 @@ namespace PNGmicro
             }
 
             /// <summary>
-            /// graphContainerのアンカーを設定
+            /// previewPanelのアンカーを設定
             /// </summary>
             private void ApplyAnchor()
             {
@@ -135,7 +135,7 @@ namespace PNGmicro
                 public int Offset;
 
                 /// <summary>
-                /// graphContainerを現在のオフセット位置へ移動
+                /// previewPanelを現在のオフセット位置へ移動
                 /// </summary>
                 public void MoveControl()
                 {
